@@ -1783,6 +1783,13 @@ namespace IxsaNor
             _PDO_LIST = 0x03,
             _SDO_LIST = 0x04
         }
+        private enum TREE_NODE_TYPE_:byte
+        {
+            TREE_NODE_TYPE_GW = 16,
+            TREE_NODE_TYPE_SLV = 0x20,
+            TREE_NODE_TYPE_PDO = 0x21,
+            TREE_NODE_TYPE_SDO = 0x22
+        }
         public struct CanOpenMasterParm
         {
             public GwStruct gw;

@@ -9,6 +9,7 @@ namespace IxsaNor
         {
             InitializeComponent();
             comboBox_Device.SelectedIndex = 0;
+            if (Environment.GetCommandLineArgs().Length > 1) return;
 
             ReaderHF f4 = new ReaderHF();
             f4.Owner = this;
