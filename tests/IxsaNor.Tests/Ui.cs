@@ -1,0 +1,128 @@
+using System;
+using System.Collections.Generic;
+using System.IO.Ports;
+using System.Linq;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace IxsaNor.Tests
+{
+    // Drives the forms as a user would: calls their handlers, answers their modal dialogs, picks the test
+    // network's card, and stops the threads and sockets a form started (forms end the process when closed).
+    static class Ui
+    {
+        const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+
+        // Runs the action on this thread. Each MessageBox it opens is closed and its text returned in order;
+        // each file dialog gets the next of the file names (null: Cancel).
+        public static List<string> Modal(Action action, params string[] files)
+        {
+            var texts = new List<string>();
+            var names = new Queue<string>(files);
+            var timer = new System.Windows.Forms.Timer { Interval = 30 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (form.GetType().Name == "MessageBoxForm")
+                    {
+                        texts.Add(Get<string>(form, "msgbox_text"));
+                        form.Close();
+                    }
+                    else if (form.GetType().Name == "DialogForm" && form.Visible)
+                    {
+                        object dialog = Get<object>(form, "owner");
+                        string name = names.Count > 0 ? names.Dequeue() : null;
+                        if (name == null)
+                        {
+                            Call(dialog, "OnClickCancelButton", null, EventArgs.Empty);
+                        }
+                        else
+                        {
+                            Get<ComboBox>(dialog, "fileNameComboBox").Text = name;
+                            Call(dialog, "OnClickOpenSaveButton", null, EventArgs.Empty);
+                        }
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+            return texts;
+        }
+
+        // Calls a handler as its control would: (sender, EventArgs.Empty) unless arguments are given.
+        public static object Call(object target, string method, params object[] args)
+        {
+            MethodInfo info = target.GetType().GetMethods(All)
+                .First(m => m.Name == method && (args.Length == 0 ? m.GetParameters().Length == 2 : m.GetParameters().Length == args.Length));
+            if (args.Length == 0)
+                args = new object[] { null, EventArgs.Empty };
+            try
+            {
+                return info.Invoke(info.IsStatic ? null : target, args);
+            }
+            catch (TargetInvocationException e)
+            {
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+                throw;
+            }
+        }
+
+        public static T Get<T>(object target, string field)
+        {
+            return (T)Member(target.GetType(), field).GetValue(target);
+        }
+
+        public static void Set(object target, string field, object value)
+        {
+            Member(target.GetType(), field).SetValue(target, value);
+        }
+
+        static FieldInfo Member(Type type, string field)
+        {
+            for (; type != null; type = type.BaseType)
+            {
+                FieldInfo info = type.GetField(field, All);
+                if (info != null)
+                    return info;
+            }
+            throw new MissingFieldException(field);
+        }
+
+        // Picks the test network's card (127.0.0.2 on the namespace's loopback), which opens the form's socket.
+        public static void PickTestCard(object form, string combo)
+        {
+            ComboBox box = Get<ComboBox>(form, combo);
+            box.SelectedIndex = box.Items.Cast<object>().ToList().FindIndex(item => item.ToString().StartsWith("127.0.0.2"));
+        }
+
+        // Stops what the form started: its threads, sockets, serial ports and timers.
+        public static void Stop(object form)
+        {
+            foreach (FieldInfo field in form.GetType().GetFields(All | BindingFlags.DeclaredOnly))
+            {
+                object value = field.IsStatic ? null : field.GetValue(form);
+                if (value is Thread thread && thread.IsAlive)
+                    thread.Abort();
+                else if (value is Socket socket)
+                    socket.Close();
+                else if (value is TcpClient client)
+                    client.Close();
+                else if (value is SerialPort port && port.IsOpen)
+                    port.Close();
+                else if (value is System.Windows.Forms.Timer timer)
+                    timer.Stop();
+            }
+        }
+    }
+}
