@@ -9,18 +9,68 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Text;
 using System.Threading;
 
 namespace DeviceStandIn
 {
     public abstract class Device
     {
+        public static readonly byte[] Ip = { 127, 0, 0, 2 };
+        public byte[] Mac = { 0x02, 0x49, 0x58, 0x53, 0x00, 0x00 };
+
         public virtual int ReplyDelayMs { get { return 20; } }
 
         public virtual void Start() { }
 
-        // The datagrams answering one request; none when this device does not know the request.
+        // The datagrams answering one request; none when this device does not know the request, so that
+        // another device registered for the same code may answer it.
         public abstract IEnumerable<byte[]> Answer(byte[] request);
+
+        // The 33-byte search record: [0] first, [1..6] MAC, [7..10] IP, [11..30] name, [31..32] versions.
+        protected byte[] SearchRecord(byte first, string name, byte version0, byte version1)
+        {
+            byte[] record = new byte[33];
+            record[0] = first;
+            Mac.CopyTo(record, 1);
+            Ip.CopyTo(record, 7);
+            byte[] text = Encoding.ASCII.GetBytes(name);
+            Array.Copy(text, 0, record, 11, Math.Min(text.Length, 20));
+            record[31] = version0;
+            record[32] = version1;
+            return record;
+        }
+
+        // first + MAC + data, the shape of most answers.
+        protected byte[] WithMac(byte first, params byte[] data)
+        {
+            return new[] { first }.Concat(Mac).Concat(data).ToArray();
+        }
+
+        protected bool IsMine(byte[] request, int macAt)
+        {
+            return request.Length >= macAt + 6 && request.Skip(macAt).Take(6).SequenceEqual(Mac);
+        }
+    }
+
+    // A firmware image received in numbered 256-byte blocks, the last one numbered 0xFFFFFFFF.
+    public class Firmware
+    {
+        public readonly List<byte> Image = new List<byte>();
+        public bool Complete;
+
+        public void Take(byte[] packet, int blockAt, int dataAt)
+        {
+            uint block = (uint)(packet[blockAt] << 24 | packet[blockAt + 1] << 16 | packet[blockAt + 2] << 8 | packet[blockAt + 3]);
+            if (block == 0)
+            {
+                Image.Clear();
+                Complete = false;
+            }
+            if (!Complete && (block == 0xFFFFFFFF || block * 256 == Image.Count))
+                Image.AddRange(packet.Skip(dataAt).Take(256));
+            Complete = Complete || block == 0xFFFFFFFF;
+        }
     }
 
     public class StandIn
@@ -33,6 +83,7 @@ namespace DeviceStandIn
 
         StandIn()
         {
+            // One line a device: Add(new XDevice(), its device codes).
         }
 
         public static StandIn Start()
