@@ -63,8 +63,10 @@ namespace IxsaNor.Tests
         // Calls a handler as its control would: (sender, EventArgs.Empty) unless arguments are given.
         public static object Call(object target, string method, params object[] args)
         {
-            MethodInfo info = target.GetType().GetMethods(All)
-                .First(m => m.Name == method && (args.Length == 0 ? m.GetParameters().Length == 2 : m.GetParameters().Length == args.Length));
+            MethodInfo info = null;
+            for (Type type = target.GetType(); info == null; type = type.BaseType)
+                info = type.GetMethods(All | BindingFlags.DeclaredOnly)
+                    .FirstOrDefault(m => m.Name == method && m.GetParameters().Length == (args.Length == 0 ? 2 : args.Length));
             if (args.Length == 0)
                 args = new object[] { null, EventArgs.Empty };
             try
