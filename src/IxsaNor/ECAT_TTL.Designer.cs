@@ -293,6 +293,11 @@ namespace IxsaNor
             return;
         }
 
+        private void ECAT_TTLFormClosing(object sender, FormClosingEventArgs e)
+        {
+            Environment.Exit(0);
+        }
+
         /// <summary>
         /// 清理所有正在使用的资源。
         /// </summary>
@@ -625,6 +630,7 @@ namespace IxsaNor
             this.MaximizeBox = false;
             this.Name = "ECAT_TTL";
             this.Text = "ECAT-TTL v1.0 20241202";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ECAT_TTLFormClosing);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -84,7 +84,8 @@ namespace IxsaNor
 									"PN-Profibus(M)",
 									"TCP-Profibus(M)",
 									"ECAT-Modbus_4",
-									"PN-Modbus_4"});
+									"PN-Modbus_4",
+									"ECAT-TTL"});
 			this.comboBox_Device.Location = new System.Drawing.Point(122, 12);
 			this.comboBox_Device.Name = "comboBox_Device";
 			this.comboBox_Device.Size = new System.Drawing.Size(223, 24);

@@ -151,6 +151,13 @@ namespace IxsaNor
                         this.Hide();
                     }
                     break;
+                case "ECAT-TTL":
+                    {
+                        ECAT_TTL f4 = new ECAT_TTL();
+                        f4.Show();
+                        this.Hide();
+                    }
+                    break;
                 default:
                     break;
             }
