@@ -1645,6 +1645,7 @@ namespace IxsaNor
             }
             else
             {
+                checkBox_TCP.Checked = false;
                 comboBox_Baud_1.Text = cfgParm.list[0].baud.ToString();
                 comboBox_ParityBit_1.SelectedIndex = cfgParm.list[0].parity;
                 comboBox_StopBit_1.SelectedIndex = cfgParm.list[0].stop -1;
