@@ -137,7 +137,7 @@ namespace IxsaNor
                             startSDO.index = pdo.index;
                             startSDO.subIndex = subIndex;
                             subIndex++;
-                            startSDO.data = Convert.ToUInt32(subItem.index << 16) | Convert.ToUInt32(subItem.subIndex << 8) | (subItem.bitLen);
+                            startSDO.data = Convert.ToUInt32(subItem.index) << 16 | Convert.ToUInt32(subItem.subIndex << 8) | (subItem.bitLen);
                             startSDO.bitLen = 32;
                             startSDO.desc = "Map object in " + subItem.index.ToString("X4") + ":" + subItem.subIndex.ToString("X2");
                             device.mapStartList.Add(startSDO);
