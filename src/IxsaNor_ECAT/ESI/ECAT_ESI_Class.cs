@@ -700,7 +700,7 @@ namespace IxsaNor
                                     {
                                         if (objSubDef.subIndex == esiStartSdo.subIndex)
                                         {
-                                            esiStartSdo.bitLen = Convert.ToByte(objDef.bitLen & 0xFF);
+                                            esiStartSdo.bitLen = Convert.ToByte(objSubDef.bitLen & 0xFF);
                                             break;
                                         }
                                     }
