@@ -168,12 +168,12 @@ namespace IxsaNor.Tests
             string file = Path.Combine(Path.GetTempPath(), "ecat_m_" + Guid.NewGuid() + ".cfg");
             try
             {
-                Assert.Equal(new[] { file }, PnEcatModbus4Tests.Modal(() => PN_ECAT_Form.SaveCfg(Slaves(Selected(Load(Esi))), 1000, 3, 1), file));
+                Assert.Equal(new[] { file }, Ui.Modal(() => PN_ECAT_Form.SaveCfg(Slaves(Selected(Load(Esi))), 1000, 3, 1), file));
                 Assert.Equal("xy-vendr999", Encoding.ASCII.GetString(File.ReadAllBytes(file), 4, 11));
 
                 var loaded = new TreeView();
                 byte[] parms = null;
-                PnEcatModbus4Tests.Modal(() => parms = PN_ECAT_Form.ReadCfg(loaded), file);
+                Ui.Modal(() => parms = PN_ECAT_Form.ReadCfg(loaded), file);
 
                 Assert.Equal(new byte[] { 0xE8, 0x03, 0, 0, 3, 0, 1 }, parms);
                 Assert.Equal("01:TEST-IO", loaded.Nodes.Cast<TreeNode>().Single().Text);

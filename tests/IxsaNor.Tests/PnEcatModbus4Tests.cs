@@ -1,8 +1,6 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Xunit;
@@ -83,7 +81,7 @@ namespace IxsaNor.Tests
                 Ui.Get<ComboBox>(form, "comboBox_Baud_3").Text = "115200";
                 Ui.Get<ComboBox>(form, "comboBox_ParityBit_3").SelectedIndex = 2;
 
-                Assert.Equal(new[] { file }, Modal(() => Ui.Call(form, "Button_SaveCfgClick"), file));
+                Assert.Equal(new[] { file }, Ui.Modal(() => Ui.Call(form, "Button_SaveCfgClick"), file));
                 byte[] saved = File.ReadAllBytes(file);
                 Assert.Equal(2114, saved.Length);
                 // length 2112, ch1 9600 None 1 ... (then nc[2], never set), cmdNum 2, command 1: id 5, 03H, reg 100, len 4, data at byte 1
@@ -92,7 +90,7 @@ namespace IxsaNor.Tests
                 Commands(form, 1);
                 Ui.Get<ComboBox>(form, "comboBox_Mode_2").SelectedIndex = 0;
                 Ui.Get<ComboBox>(form, "comboBox_Baud_3").Text = "2400";
-                Modal(() => Ui.Call(form, "Button_ReadCfgClick"), file);
+                Ui.Modal(() => Ui.Call(form, "Button_ReadCfgClick"), file);
 
                 Assert.Equal("5 03H 100 4", Row(grid1, 0, 1, 4));
                 Assert.Equal(2, grid1.RowCount);
@@ -124,16 +122,16 @@ namespace IxsaNor.Tests
                 tcp.Checked = true;
                 Assert.Equal(1, tabs.TabCount);
                 Assert.False(baud.Visible);
-                Modal(() => Ui.Call(form, "Button_SaveCfgClick"), tcpFile);
+                Ui.Modal(() => Ui.Call(form, "Button_SaveCfgClick"), tcpFile);
                 Assert.Equal(1500000u, BitConverter.ToUInt32(File.ReadAllBytes(tcpFile), 2));
                 tcp.Checked = false;
                 baud.Text = "19200";
-                Modal(() => Ui.Call(form, "Button_SaveCfgClick"), serialFile);
+                Ui.Modal(() => Ui.Call(form, "Button_SaveCfgClick"), serialFile);
 
-                Modal(() => Ui.Call(form, "Button_ReadCfgClick"), tcpFile);
+                Ui.Modal(() => Ui.Call(form, "Button_ReadCfgClick"), tcpFile);
                 Assert.True(tcp.Checked);
                 Assert.Equal(1, tabs.TabCount);
-                Modal(() => Ui.Call(form, "Button_ReadCfgClick"), serialFile);
+                Ui.Modal(() => Ui.Call(form, "Button_ReadCfgClick"), serialFile);
 
                 Assert.False(tcp.Checked);
                 Assert.Equal(4, tabs.TabCount);
@@ -174,43 +172,6 @@ namespace IxsaNor.Tests
             Assert.Equal(528, bytes.Length);
             Assert.Equal("8025000002010A002C010304010000010510341202000700", BitConverter.ToString(bytes, 0, 24).Replace("-", ""));
             Assert.Equal(2112, Marshal.SizeOf(typeof(PN_ECAT_MODBUS_4.ConfigParm)));
-        }
-
-        // Ui.Modal for one file dialog: Ui.Call cannot reach Mono's FileDialog handlers, which are private to
-        // FileDialog and so not listed on SaveFileDialog/OpenFileDialog. Answers the dialog with the file and
-        // closes each MessageBox, returning their texts.
-        internal static List<string> Modal(Action action, string file)
-        {
-            var texts = new List<string>();
-            var timer = new Timer { Interval = 30 };
-            timer.Tick += (sender, e) =>
-            {
-                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (form.GetType().Name == "MessageBoxForm")
-                    {
-                        texts.Add(Ui.Get<string>(form, "msgbox_text"));
-                        form.Close();
-                    }
-                    else if (form.GetType().Name == "DialogForm" && form.Visible)
-                    {
-                        var dialog = Ui.Get<FileDialog>(form, "owner");
-                        Ui.Get<ComboBox>(dialog, "fileNameComboBox").Text = file;
-                        typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { null, EventArgs.Empty });
-                    }
-                }
-            };
-            timer.Start();
-            try
-            {
-                action();
-            }
-            finally
-            {
-                timer.Stop();
-                timer.Dispose();
-            }
-            return texts;
         }
 
         // Sets the channel's command rows ("cmd len" each) through its command count box, as a user does.
