@@ -235,7 +235,7 @@ namespace IxsaNor
                     }
                     if (isOk)
                     {
-                        ext_User_Prm_Data_Const += user_Prm_Data;
+                        ext_User_Prm_Data_Const += (ext_User_Prm_Data_Const != "" && user_Prm_Data != "" ? "," : "") + user_Prm_Data;
                         bool flag = false;
                         foreach (TreeNode subNode in treeView_GSD.Nodes)
                         {

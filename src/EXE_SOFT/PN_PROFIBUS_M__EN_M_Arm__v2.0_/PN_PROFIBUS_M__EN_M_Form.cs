@@ -171,7 +171,7 @@ namespace IxsaNor
                     {
                         //检查是否有重复的设备
                         bool select1 = false;
-                        ext_user_prm_data_const_0 += user_prm_data;
+                        ext_user_prm_data_const_0 += (ext_user_prm_data_const_0 != "" && user_prm_data != "" ? "," : "") + user_prm_data;
                         foreach (TreeNode idNode in treeView_GSD.Nodes)
                         {
                             if (idNode.Text == vendor)
