@@ -541,7 +541,7 @@ namespace IxsaNor
 
         private void  ToolStripMenuItem_AddSlaveClick(object sender, EventArgs e)
         {
-            if (treeView_GSD.SelectedNode != null && treeView_GSD.SelectedNode.Text != "设备列表")
+            if (treeView_GSD.SelectedNode != null && treeView_GSD.SelectedNode.Text != "设备列表" && treeView_GSD.SelectedNode.Parent != null)
             {
                 TreeNode node = treeView_Slave.Nodes.Add(treeView_GSD.SelectedNode.Text);
                 treeView_Slave.SelectedNode = node;

@@ -489,7 +489,7 @@ namespace IxsaNor
         {
             if (treeView_GSD.SelectedNode != null)
             {
-                if (treeView_GSD.SelectedNode.Text != "设备列表")
+                if (treeView_GSD.SelectedNode.Text != "设备列表" && treeView_GSD.SelectedNode.Parent != null)
                 {
                     TreeNode tn = treeView_Slave.Nodes.Add(treeView_GSD.SelectedNode.Text);
                     treeView_Slave.SelectedNode = tn;
