@@ -1279,7 +1279,8 @@ namespace IxsaNor
             }
 
             string[] str_tmp = comboBox_NetCard.Text.Trim().Split('(');
-            IPAddress localAddr = IPAddress.Parse(str_tmp[0]);
+            IPAddress localAddr;
+            if (!IPAddress.TryParse(str_tmp[0], out localAddr)) return;
 
             //创建套接字
             udpSocket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);

@@ -1162,7 +1162,8 @@ namespace IxsaNor
             string[] ipS = (comboBox_NetCard.Text.Trim()).Split('(');
 
             //设置本地IP地址和端口,创建Socket实例
-            IPAddress localIp = IPAddress.Parse(ipS[0]);
+            IPAddress localIp;
+            if (!IPAddress.TryParse(ipS[0], out localIp)) return;
             udpSocket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
             udpSocket.Bind(new IPEndPoint(localIp, RECEIVE_PORT)); //绑定单播通信端口
             udpSocket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1); //开启广播权限
