@@ -427,6 +427,7 @@ namespace IxsaNor
                     EndPoint point1 = new IPEndPoint(IPAddress.Broadcast, SEND_PORT);
                     udpSocket.SendTo(sendBuffer, sendCount, SocketFlags.None, point1);
                 }
+                Thread.Sleep(1);
 
             }
         }

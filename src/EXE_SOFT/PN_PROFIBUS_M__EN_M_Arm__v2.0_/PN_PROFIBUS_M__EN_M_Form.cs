@@ -356,6 +356,7 @@ namespace IxsaNor
                     EndPoint peer = new IPEndPoint(IPAddress.Broadcast, SEND_PORT); ;
                     udpSocket.SendTo(sendBuffer, sendCount, SocketFlags.None, peer);
                 }
+                Thread.Sleep(1);
             }
         }
 
