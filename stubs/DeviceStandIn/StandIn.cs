@@ -84,6 +84,8 @@ namespace DeviceStandIn
         StandIn()
         {
             // One line a device: Add(new XDevice(), its device codes).
+            Add(new PnProfibusMDevice(), 0x08);
+            Add(new TcpProfibusMDevice(), 0x11);
         }
 
         public static StandIn Start()
