@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using DeviceStandIn;
@@ -72,38 +71,6 @@ namespace IxsaNor.Tests
             Ui.PickTestCard(form, "comboBox_NetCard");
             Ui.Call(form, "Button_SearchGwClick");
             Ui.Get<ListBox>(form, "listBox_Device").SelectedIndex = 0;
-        }
-
-        // Answers the file dialog the action opens with the file and closes the MessageBox that may follow (Ui.Modal
-        // cannot answer a file dialog: it looks for the dialog's button handler on SaveFileDialog / OpenFileDialog,
-        // while FileDialog declares it privately).
-        static void WithFile(Action action, string file)
-        {
-            var timer = new Timer { Interval = 30 };
-            timer.Tick += (sender, e) =>
-            {
-                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (open.GetType().Name == "MessageBoxForm")
-                        open.Close();
-                    else if (open.GetType().Name == "DialogForm" && open.Visible)
-                    {
-                        FileDialog dialog = Ui.Get<FileDialog>(open, "owner");
-                        Ui.Get<ComboBox>(dialog, "fileNameComboBox").Text = file;
-                        typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.NonPublic | BindingFlags.Instance)
-                            .Invoke(dialog, new object[] { null, EventArgs.Empty });
-                    }
-                }
-            };
-            timer.Start();
-            try
-            {
-                action();
-            }
-            finally
-            {
-                timer.Dispose();
-            }
         }
 
         static ProfibusMasterDevice Device(string kind) =>
@@ -317,7 +284,7 @@ namespace IxsaNor.Tests
                 AddSlave(form);
                 Edit(form, "textBox_SlvAddr", "9");
                 Ui.Get<ComboBox>(form, "comboBox_Baud").SelectedIndex = 1;
-                WithFile(() => Ui.Call(form, "Button_SaveCfgClick"), file);
+                Ui.Modal(() => Ui.Call(form, "Button_SaveCfgClick"), file);
 
                 // [cnt: 2 bytes LE][baud][TCP: IP, mask, gateway, timeout][record length: 2 bytes LE][record]
                 byte[] bytes = File.ReadAllBytes(file);
@@ -327,7 +294,7 @@ namespace IxsaNor.Tests
 
                 Ui.Call(form, "ToolStripMenuItem_DeleteSlaveClick");
                 Ui.Get<ComboBox>(form, "comboBox_Baud").SelectedIndex = 5;
-                WithFile(() => Ui.Call(form, "Button_ReadCfgClick"), file);
+                Ui.Modal(() => Ui.Call(form, "Button_ReadCfgClick"), file);
                 Assert.Equal(9, ((GSD_File)Slaves(form).Nodes[1].Tag).addr);
                 Assert.Equal(1, Ui.Get<ComboBox>(form, "comboBox_Baud").SelectedIndex);
             });
