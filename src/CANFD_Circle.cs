@@ -48,6 +48,7 @@ namespace IxsaNor
 			if(comboBox_ComPort.Items.Count>0){
 				comboBox_ComPort.SelectedIndex=0;
 			}
+			FormClosing+=(sender,e)=>Environment.Exit(0);
 		}
 		public  byte[]sendBuffer=new byte[65536];
 		public  byte[]receiveBuffer=new byte[65536];

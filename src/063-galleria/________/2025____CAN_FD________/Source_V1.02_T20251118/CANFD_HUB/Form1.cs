@@ -34,6 +34,7 @@ namespace IxsaNor
             comboBox_Type4.SelectedIndex = 2;
             comboBox_Type5.SelectedIndex = 2;
             comboBox_Type6.SelectedIndex = 2;
+            FormClosing += (sender, e) => Environment.Exit(0);
         }
         #endregion
 
