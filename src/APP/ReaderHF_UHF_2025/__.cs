@@ -100,6 +100,7 @@ namespace IxsaNor
                     EndPoint point = new IPEndPoint(IPAddress.Broadcast, SEND_PORT);
                     udpSocket.SendTo(sendBuffer, sendCount, SocketFlags.None, point);
                 }
+                Thread.Sleep(1);
 
             }
 
@@ -671,6 +672,8 @@ namespace IxsaNor
                             }
                         }
                     }
+                    else
+                        return;
                     MessageBox.Show("固件异常", "ERROR");
 
                 }
