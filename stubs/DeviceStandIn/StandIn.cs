@@ -86,6 +86,7 @@ namespace DeviceStandIn
             // One line a device: Add(new XDevice(), its device codes).
             Add(new PnProfibusMDevice(), 0x08);
             Add(new TcpProfibusMDevice(), 0x11);
+            Add(new FwUpdateDevice(), 7, 8, 12, 14, 15, 16, 17, 18, 19, 21, 23, 24, 25, 26, 27, 28, 29, 32);
         }
 
         public static StandIn Start()
