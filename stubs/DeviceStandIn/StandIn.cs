@@ -62,7 +62,7 @@ namespace DeviceStandIn
         public void Take(byte[] packet, int blockAt, int dataAt)
         {
             uint block = (uint)(packet[blockAt] << 24 | packet[blockAt + 1] << 16 | packet[blockAt + 2] << 8 | packet[blockAt + 3]);
-            if (block == 0)
+            if (block == 0 || Complete)
             {
                 Image.Clear();
                 Complete = false;
