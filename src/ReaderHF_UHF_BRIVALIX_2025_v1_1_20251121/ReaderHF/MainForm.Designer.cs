@@ -85,7 +85,8 @@ namespace IxsaNor
 									"TCP-Profibus(M)",
 									"ECAT-Modbus_4",
 									"PN-Modbus_4",
-									"ECAT-TTL"});
+									"ECAT-TTL",
+									"S7200_300_400_ETH"});
 			this.comboBox_Device.Location = new System.Drawing.Point(122, 12);
 			this.comboBox_Device.Name = "comboBox_Device";
 			this.comboBox_Device.Size = new System.Drawing.Size(223, 24);

@@ -158,6 +158,13 @@ namespace IxsaNor
                         this.Hide();
                     }
                     break;
+                case "S7200_300_400_ETH":
+                    {
+                        S7200_300_400_ETH f4 = new S7200_300_400_ETH();
+                        f4.Show();
+                        this.Hide();
+                    }
+                    break;
                 default:
                     break;
             }
