@@ -626,8 +626,8 @@ namespace IxsaNor
 
             comboBox_Mode.SelectedIndex = receiveBuffer[index++];
             comboBox_RType.SelectedIndex = receiveBuffer[index++];
-            num = (uint)receiveBuffer[index++] << 8;
-            num |= receiveBuffer[index++];
+            num = receiveBuffer[index++];
+            num |= (uint)receiveBuffer[index++] << 8;
             textBox_LPort.Text = num.ToString();
 
             textBox_RIp.Text = MyTool.transIpToString(receiveBuffer, index);
@@ -658,13 +658,13 @@ namespace IxsaNor
             index += 4;
             index += 4;
 
-            num = (uint)receiveBuffer[index++] << 8;
-            num |= receiveBuffer[index++];
+            num = receiveBuffer[index++];
+            num |= (uint)receiveBuffer[index++] << 8;
             textBox_RPort.Text = num.ToString();
             index += 2;
 
-            num = (uint)receiveBuffer[index++] << 8;
-            num |= receiveBuffer[index++];
+            num = receiveBuffer[index++];
+            num |= (uint)receiveBuffer[index++] << 8;
             textBox_HTime.Text = num.ToString();
 
             str = "";
