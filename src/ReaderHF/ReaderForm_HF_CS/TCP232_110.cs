@@ -859,7 +859,7 @@ namespace IxsaNor
                             }
                         }
                     }
-                    MessageBox.Show("固件异常", "ERROR");
+                    return;
                 }
             }
             MessageBox.Show("未选中设备", "ERROR");
