@@ -105,6 +105,7 @@ namespace IxsaNor
                     EndPoint udpSendEp = new IPEndPoint(IPAddress.Broadcast, SEND_PORT);
                     udpSocket.SendTo(sendBuffer, sendCount, SocketFlags.None, udpSendEp);
                 }
+                Thread.Sleep(1);
             }
         }
         void receiveMsg()

@@ -1169,6 +1169,7 @@ namespace IxsaNor
 					IPEndPoint sendPoint=new IPEndPoint(IPAddress.Broadcast,SEND_PORT);
 					udpSocket.SendTo(sendBuffer,sendCount,SocketFlags.None,sendPoint);
 				}
+				Thread.Sleep(1);
 			}
 		}
 		
