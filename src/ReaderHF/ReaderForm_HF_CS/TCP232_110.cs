@@ -888,7 +888,8 @@ namespace IxsaNor
             }
 
             String[] ss = comboBox_NetCard.Text.Trim().Split('(');
-            IPAddress localAdd = IPAddress.Parse(ss[0]);
+            IPAddress localAdd;
+            if (!IPAddress.TryParse(ss[0], out localAdd)) return;
 
             udpSocket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
             udpSocket.Bind(new IPEndPoint(localAdd, RECEIVE_PORT));

@@ -1234,7 +1234,8 @@ namespace IxsaNor
 			}
 			
 			string[] ip=comboBox_NetCard.Text.Trim().Split(new char[]{'('});
-			IPAddress address=IPAddress.Parse(ip[0]);
+			IPAddress address;
+			if(!IPAddress.TryParse(ip[0],out address)) return;
 			udpSocket=new Socket(AddressFamily.InterNetwork,SocketType.Dgram,ProtocolType.Udp);
 			udpSocket.Bind(new IPEndPoint(address,RECEIVE_PORT));
 			udpSocket.SetSocketOption(SocketOptionLevel.Socket,SocketOptionName.Broadcast,1);
