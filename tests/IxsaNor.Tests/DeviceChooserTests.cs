@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -6,18 +7,21 @@ namespace IxsaNor.Tests
 {
     public class DeviceChooserTests
     {
-        [Fact]
-        public void ChooserOpensTheChosenDeviceForm()
+        [Theory]
+        [InlineData("TCP232-110", typeof(TCP232_110))]
+        [InlineData("ECAT-TTL", typeof(ECAT_TTL))]
+        [InlineData("S7200_300_400_ETH", typeof(S7200_300_400_ETH))]
+        public void ChooserOpensTheChosenDeviceForm(string device, Type form)
         {
             // Started with an argument (as `IxsaNor.exe devices`), MainForm shows its chooser instead of ReaderHF.
             var chooser = new MainForm();
             chooser.Show();
-            Ui.Get<ComboBox>(chooser, "comboBox_Device").Text = "TCP232-110";
+            Ui.Get<ComboBox>(chooser, "comboBox_Device").Text = device;
             Ui.Call(chooser, "Button_DeviceClick");
 
-            Form opened = Application.OpenForms.OfType<TCP232_110>().Single();
-            Assert.True(opened.Visible);
+            Form opened = Application.OpenForms.Cast<Form>().Single(open => open.GetType() == form && open.Visible);
             Assert.False(chooser.Visible);
+            Ui.Stop(opened);
             opened.Hide();
         }
     }

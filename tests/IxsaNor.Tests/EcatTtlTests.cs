@@ -7,21 +7,6 @@ namespace IxsaNor.Tests
 {
     public class EcatTtlTests
     {
-        [Fact]
-        public void ChooserOpensEcatTtl()
-        {
-            var chooser = new MainForm();
-            chooser.Show();
-            Ui.Get<ComboBox>(chooser, "comboBox_Device").Text = "ECAT-TTL";
-            Ui.Call(chooser, "Button_DeviceClick");
-
-            ECAT_TTL opened = Application.OpenForms.OfType<ECAT_TTL>().Single(f => f.Visible);
-            Assert.True(opened.Visible);
-            Assert.False(chooser.Visible);
-            Ui.Stop(opened);
-            opened.Hide();
-        }
-
         // The read reply's 12-byte config (9600, None, 1 stop, 10 ms, 16 in, 16 out) goes into the form as
         // Button_Get_ComClick sets it and back out as Button_Cfg_ComClick reads it for the write frame.
         [Fact]

@@ -11,20 +11,6 @@ namespace IxsaNor.Tests
     public class S7200_300_400_ETHTests
     {
         [Fact]
-        public void ChooserOpensTheForm()
-        {
-            var chooser = new MainForm();
-            chooser.Show();
-            Ui.Get<ComboBox>(chooser, "comboBox_Device").Text = "S7200_300_400_ETH";
-            Ui.Call(chooser, "Button_DeviceClick");
-
-            S7200_300_400_ETH form = Application.OpenForms.OfType<S7200_300_400_ETH>().Single(f => f.Visible);
-            Ui.Stop(form);
-            form.Hide();
-            Assert.False(chooser.Visible);
-        }
-
-        [Fact]
         public void SearchListsTheDevice()
         {
             WithDevice((form, device) =>

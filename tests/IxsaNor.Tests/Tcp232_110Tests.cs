@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using DeviceStandIn;
@@ -77,8 +76,7 @@ namespace IxsaNor.Tests
             File.WriteAllBytes(file, image);
             WithDevice((form, device) =>
             {
-                Answer(form, file);
-                Assert.Equal(new[] { "固件升级成功" }, Ui.Modal(() => Ui.Call(form, "Button_TCP110UpdateClick")));
+                Assert.Equal(new[] { "固件升级成功" }, Ui.Modal(() => Ui.Call(form, "Button_TCP110UpdateClick"), file));
                 Assert.True(device.Firmware.Complete);
                 Assert.Equal(image.Concat(Enumerable.Repeat((byte)0xFF, 212)), device.Firmware.Image);
             });
@@ -90,7 +88,6 @@ namespace IxsaNor.Tests
         {
             WithDevice((form, device) =>
             {
-                Answer(form, null);
                 Assert.Empty(Ui.Modal(() => Ui.Call(form, "Button_TCP110UpdateClick")));
             });
         }
@@ -159,25 +156,6 @@ namespace IxsaNor.Tests
         {
             for (int i = 0; i < fields.Length; i++)
                 Ui.Get<Control>(form, fields[i]).Text = texts[i];
-        }
-
-        // Answers the firmware file dialog with the file (null: Cancel) as it opens. Ui.Modal cannot under Mono: Ui.Call
-        // does not find FileDialog's private OnClick... handlers through OpenFileDialog. The window is hidden at once, or
-        // Ui.Modal's timer may still find it visible in the dialog's own loop.
-        static void Answer(TCP232_110 form, string file)
-        {
-            FileDialog dialog = Ui.Get<FileDialog>(form, "openFileDialog_NewBin");
-            Form window = Ui.Get<Form>(dialog, "form");
-            window.VisibleChanged += (sender, e) =>
-            {
-                if (!window.Visible)
-                    return;
-                if (file != null)
-                    Ui.Get<ComboBox>(dialog, "fileNameComboBox").Text = file;
-                typeof(FileDialog).GetMethod(file == null ? "OnClickCancelButton" : "OnClickOpenSaveButton", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(dialog, new object[] { null, EventArgs.Empty });
-                window.Visible = false;
-            };
         }
 
         static void With(Action<TCP232_110> test)

@@ -44,6 +44,7 @@ namespace IxsaNor.Tests
                             Get<ComboBox>(dialog, "fileNameComboBox").Text = name;
                             Call(dialog, "OnClickOpenSaveButton", null, EventArgs.Empty);
                         }
+                        form.Hide();    // answered: the next tick must not find it still shown
                     }
                 }
             };
