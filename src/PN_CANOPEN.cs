@@ -578,6 +578,7 @@ namespace IxsaNor
             {
                 //返回的是一个字符串
                 string id = Microsoft.VisualBasic.Interaction.InputBox("CANOPEN从站地址(1-127)", "添加CANOPEN从站", "1", -1, -1);
+                if (id == "") return;
                 // 检查判断重复地址
                 foreach(TreeNode node1 in treeView_Slave.Nodes)
                 {
@@ -603,6 +604,7 @@ namespace IxsaNor
             if(node != null && node.Parent == null && node.Index != 0)
             {
                 string id = Microsoft.VisualBasic.Interaction.InputBox("CANOPEN从站地址(1-127)", "修改CANOPEN从站地址", "1", -1, -1);
+                if (id == "") return;
                 node.Text = id;
             }
         }

@@ -515,6 +515,7 @@ namespace IxsaNor
             {
                 //从站ID，结构体 Tag
                 String str = Microsoft.VisualBasic.Interaction.InputBox("CANOPEN从站地址(1-127)", "添加CANOPEN从站", "1", -1, -1);
+                if (str == "") return;
 
                 foreach (TreeNode node in treeView_Slave.Nodes)
                 {
@@ -538,6 +539,7 @@ namespace IxsaNor
             {
                 //从站ID，结构体 Tag
                 String str = Microsoft.VisualBasic.Interaction.InputBox("CANOPEN从站地址(1-127)", "修改CANOPEN从站地址", "1", -1, -1);
+                if (str == "") return;
                 selectNode.Text = str;
             }
         }
