@@ -671,7 +671,7 @@ namespace IxsaNor
             TreeNode node = treeView_Slave.SelectedNode;
             if (node != null && node.Parent != null)
             {
-                treeView_Slave.Nodes.Remove(node);
+                node.Parent.Nodes.Remove(node);
             }
         }
 

@@ -609,7 +609,7 @@ namespace IxsaNor
             TreeNode selectNode = treeView_Slave.SelectedNode;
             if (selectNode != null && selectNode.Parent != null)
             {
-                treeView_Slave.Nodes.Remove(selectNode);
+                selectNode.Parent.Nodes.Remove(selectNode);
             }
         }
         private void DataGridView_MasterCellValueChanged(object sender, DataGridViewCellEventArgs e)
