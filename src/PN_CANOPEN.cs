@@ -316,6 +316,7 @@ namespace IxsaNor
                     EndPoint point = new IPEndPoint(IPAddress.Broadcast, SEND_PORT);
                     udpSocket.SendTo(sendBuffer, sendCount, SocketFlags.None, point);
                 }
+                Thread.Sleep(1);
             }
         }
 

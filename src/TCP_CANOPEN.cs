@@ -170,6 +170,7 @@ namespace IxsaNor
                     EndPoint point = new IPEndPoint(IPAddress.Broadcast, SEND_PORT);//广播的目的P地址在这里
                     udpSocket.SendTo(sendBuffer, sendCount, SocketFlags.None, point);//开始发送广播
                 }
+                Thread.Sleep(1);
             }
         }
         private void receiveMsg()
@@ -1752,7 +1753,8 @@ namespace IxsaNor
             }
             //建立UDP socket 通讯，绑定所选网卡的IP
             string[] strarr = comboBox_NetCard.Text.Trim().Split('(');
-            IPAddress ip = IPAddress.Parse(strarr[0]);
+            IPAddress ip;
+            if (!IPAddress.TryParse(strarr[0], out ip)) return;
             udpSocket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);//创建udp socket实例
             udpSocket.Bind(new IPEndPoint(ip, RECEIVE_PORT));//绑定接收端点
             //允许发送广播，使网络中所有网关都能收到搜索帧
