@@ -415,6 +415,7 @@ private void sendMsg()
 			EndPoint point=new IPEndPoint(IPAddress.Broadcast,SEND_PORT);
 			udpSocket.SendTo(sendBuffer,sendCount,SocketFlags.None,point);
 		}
+		Thread.Sleep(1);
 	}
 }
 //----------------------------------------------------------------
