@@ -50,7 +50,8 @@ namespace IxsaNor
 
             }
             string[] ips = comboBox_NetCard.Text.Trim().Split('(');
-            IPAddress ip = IPAddress.Parse(ips[0]);
+            IPAddress ip;
+            if (!IPAddress.TryParse(ips[0], out ip)) return;
             udpSocket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
             udpSocket.Bind(new IPEndPoint(ip, 10007));
             udpSocket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1);
