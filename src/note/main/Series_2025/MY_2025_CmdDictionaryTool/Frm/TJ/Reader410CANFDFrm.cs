@@ -9,6 +9,8 @@ namespace IxsaNor
         private void Button_CANET410SaveCfgClick(object sender, EventArgs e)
         {
             int length;
+            byte[] header=new byte[12];
+            Array.Copy(sendBuffer,header,12);			//文件在sendBuffer中生成,先保存请求头
             
             length=loadCANET410CfgToBuffer(2);			//配置2对应CAN-ET410
             sendBuffer[0]=(byte)(length/256);
@@ -33,6 +35,7 @@ namespace IxsaNor
                 fs.Close();		
                 MessageBox.Show(saveFileDialog_CANET410.FileName,"保存配置成功!");
             }				
+            Array.Copy(header,sendBuffer,12);			//恢复请求头
         }
         
         private void Button_CANET410ReadCfgClick(object sender, EventArgs e)
