@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using DeviceStandIn;
@@ -48,41 +47,9 @@ namespace IxsaNor.Tests
             return Ui.Modal(() => Ui.Call(form, "Button_CANET410" + button + "Click"));
         }
 
-        // Ui.Modal with the file dialog answered (file; null: Cancel), which Ui.Modal cannot do under Mono: its Ui.Call
-        // looks for FileDialog's private OnClick... handlers on SaveFileDialog/OpenFileDialog, which do not list them.
         static List<string> Click(CANET_410 form, string button, string file)
         {
-            var texts = new List<string>();
-            var timer = new System.Windows.Forms.Timer { Interval = 30 };
-            timer.Tick += (sender, e) =>
-            {
-                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (open.GetType().Name == "MessageBoxForm")
-                    {
-                        texts.Add(Ui.Get<string>(open, "msgbox_text"));
-                        open.Close();
-                    }
-                    else if (open.GetType().Name == "DialogForm" && open.Visible)
-                    {
-                        FileDialog dialog = Ui.Get<FileDialog>(open, "owner");
-                        Ui.Get<ComboBox>(dialog, "fileNameComboBox").Text = file;
-                        typeof(FileDialog).GetMethod(file == null ? "OnClickCancelButton" : "OnClickOpenSaveButton", BindingFlags.NonPublic | BindingFlags.Instance)
-                            .Invoke(dialog, new object[] { null, EventArgs.Empty });
-                    }
-                }
-            };
-            timer.Start();
-            try
-            {
-                Ui.Call(form, "Button_CANET410" + button + "Click");
-            }
-            finally
-            {
-                timer.Stop();
-                timer.Dispose();
-            }
-            return texts;
+            return Ui.Modal(() => Ui.Call(form, "Button_CANET410" + button + "Click"), file);
         }
 
         static Control Find(Form form, string name)
