@@ -90,6 +90,7 @@ namespace DeviceStandIn
             Add(new S7200_300_400_ETHDevice(), 0x1C);
             Add(new CanopenDevice(), 0x0F);
             Add(new Canet410Device(), 0x03);
+            Add(new ReaderDevice(), 0x20, 0x21, 0x25);
             Add(new FwUpdateDevice(), 7, 8, 12, 14, 15, 16, 17, 18, 19, 21, 23, 24, 25, 26, 27, 28, 29, 32);
         }
 
