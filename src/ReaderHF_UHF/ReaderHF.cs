@@ -331,6 +331,7 @@ namespace IxsaNor
                 {
                     MessageBox.Show("不能理解接收到的数据");
                     receiveCount = 0;
+                    return;
                 }
                 if (receiveBuffer[7] != sendBuffer[7])//不能理解的返回
                 {
@@ -449,6 +450,10 @@ namespace IxsaNor
             {
                 tx = "";
                 rLRC = receiveCount - loopCount;
+                if (connectType == 0)
+                {
+                    rLRC -= 2;
+                }
                 for (i = 0; i < rLRC; i++)
                 {
                     tx = tx + string.Format("{0:X2} ", buffer[loopCount++]);

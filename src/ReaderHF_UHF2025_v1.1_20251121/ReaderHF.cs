@@ -462,6 +462,11 @@ namespace IxsaNor
                     label39.Text = "    地区";
                     comboBox_UHF_RegularType.Enabled = false;
                 }
+                else
+                {
+                    label39.Text = "快捷模式";
+                    comboBox_UHF_RegularType.Enabled = true;
+                }
                 groupBox4.Enabled = false;
                 groupBox6.Enabled = false;
                 groupBox7.Enabled = true;
@@ -668,12 +673,14 @@ namespace IxsaNor
                 if (!byte.TryParse(textBox_bnum.Text, out byte bnum))
                 {
                     MessageBox.Show("输入的内容无法转换为 byte 类型，请输入有效的整数值。");
+                    checkBox_Con_Read.Checked = false;
                     return;
                 }
 
                 if ((addr + bnum * blocksize) > 128)
                 {
                     MessageBox.Show("输入的内容无法转换为 byte 类型，请输入有效的整数值。");
+                    checkBox_Con_Read.Checked = false;
                     return;
                 }
 
@@ -683,6 +690,7 @@ namespace IxsaNor
                     if (interval < 10)
                     {
                         MessageBox.Show("取值范围为10-2,147,483,648");  // 错误信息弹窗
+                        checkBox_Con_Read.Checked = false;
                         return;
                     }
                     // 设置定时器的时间间隔
@@ -800,7 +808,7 @@ namespace IxsaNor
             {
                 try
                 {
-                    SendWriteRecvProcess(0, 0x00);
+                    SendWriteRecvProcess(0, Convert.ToByte(textBox_add.Text));
                 }
                 catch (Exception ex)
                 {
@@ -914,7 +922,7 @@ namespace IxsaNor
                 return;
             }
 
-            if (addr > 64)
+            if (addr > 31)
             {
                 MessageBox.Show("请输入自动读地址，范围0-63");
                 return;

@@ -473,7 +473,7 @@ namespace IxsaNor
                     }
                     break;
                 case MOD_REG_ADD.UHF_RD_AUTO://UHF读写器自动读卡
-                    if (comboBox_AutoType.SelectedIndex>3)
+                    if (comboBox_AutoType.SelectedIndex>3 || comboBox_AutoType.SelectedIndex<0)
                     {
                         MessageBox.Show("请先选择一个超高频自动读卡模式");
                         return;
@@ -729,6 +729,7 @@ namespace IxsaNor
                     client.Close();
                     client = null;
                     button_OpenTcp.Text = "连接";
+                    groupBox1.Enabled = true;
                 }
                 return;
             }
