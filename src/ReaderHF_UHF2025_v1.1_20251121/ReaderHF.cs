@@ -136,6 +136,7 @@ namespace IxsaNor
                         udpSocket.SendTo(sendBuffer, sendCount, SocketFlags.None, sendEp);
 
                     }
+                    Thread.Sleep(1);
                 }
             }
             catch (Exception ex)
@@ -1129,7 +1130,10 @@ namespace IxsaNor
 
         private void ComboBox_UHF_RegularTypeSelectedIndexChanged(object sender, EventArgs e)
         {
-           
+            if (readflag == 0)
+            {
+                SendWriteRecvProcess(0, 10035);
+            }
         }
 
         private void TextBox_epc_lTextGotFocus(object sender, EventArgs e)
