@@ -15,22 +15,6 @@ namespace IxsaNor.Tests
     {
         static readonly Canet410Device Device = StandIn.Start().Get<Canet410Device>();
 
-        // Opens the form as the chooser does (new CANET_410(), Show) and stops its socket and threads afterwards.
-        static void WithForm(Action<CANET_410> body)
-        {
-            var form = new CANET_410();
-            form.Show();
-            try
-            {
-                body(form);
-            }
-            finally
-            {
-                Ui.Stop(form);
-                form.Hide();
-            }
-        }
-
         // Picks the test card, searches ("搜索设备") and selects the first device found.
         static ListBox Search(CANET_410 form)
         {
@@ -94,7 +78,8 @@ namespace IxsaNor.Tests
         [Fact]
         public void SearchListsTheDevice()
         {
-            WithForm(form => Assert.Equal(new[] { "02:49:58:53:04:10    127.0.0.2    " }, Search(form).Items.Cast<string>().Select(s => s.Substring(0, 34))));
+            Ui.WithForm(() => new CANET_410(),
+                form => Assert.Equal(new[] { "02:49:58:53:04:10    127.0.0.2    " }, Search(form).Items.Cast<string>().Select(s => s.Substring(0, 34))));
         }
 
         [Fact]
@@ -106,7 +91,7 @@ namespace IxsaNor.Tests
             block[419] = 0x34;  // end port of channel 4 group 6, the block's last field
             block[420] = 0x12;
             Device.Block = block;
-            WithForm(form =>
+            Ui.WithForm(() => new CANET_410(), form =>
             {
                 Search(form);
                 Assert.Empty(Click(form, "Get"));
@@ -117,7 +102,7 @@ namespace IxsaNor.Tests
         [Fact]
         public void RestartIsAnswered()
         {
-            WithForm(form =>
+            Ui.WithForm(() => new CANET_410(), form =>
             {
                 Search(form);
                 Assert.Equal(new[] { "复位设备成功" }, Click(form, "Reset"));
@@ -128,7 +113,7 @@ namespace IxsaNor.Tests
         public void FactoryResetThenReadGivesTheInitialBlock()
         {
             Device.Block = new byte[421];
-            WithForm(form =>
+            Ui.WithForm(() => new CANET_410(), form =>
             {
                 Search(form);
                 Assert.Equal(new[] { "恢复出厂设置成功" }, Click(form, "Recover"));
@@ -145,7 +130,7 @@ namespace IxsaNor.Tests
         {
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".cfg");
             List<string> set = null;
-            WithForm(form =>
+            Ui.WithForm(() => new CANET_410(), form =>
             {
                 Search(form);
                 Click(form, "Get");
@@ -159,13 +144,13 @@ namespace IxsaNor.Tests
                 Assert.Equal(new[] { file }, Click(form, "SaveCfg", file));
             });
             Assert.Equal(File.ReadAllBytes(file).Skip(2), Device.Block);
-            WithForm(form =>
+            Ui.WithForm(() => new CANET_410(), form =>
             {
                 Search(form);
                 Click(form, "Get");
                 Assert.Equal(set, Settings(form));
             });
-            WithForm(form =>
+            Ui.WithForm(() => new CANET_410(), form =>
             {
                 Assert.Empty(Click(form, "ReadCfg", file));
                 Assert.Equal(set, Settings(form));
@@ -177,7 +162,7 @@ namespace IxsaNor.Tests
         [Fact]
         public void SearchStillFindsTheDeviceAfterASave()
         {
-            WithForm(form =>
+            Ui.WithForm(() => new CANET_410(), form =>
             {
                 Assert.Empty(Click(form, "SaveCfg", null));
                 Assert.Single(Search(form).Items);
@@ -189,7 +174,7 @@ namespace IxsaNor.Tests
         [Fact]
         public void PlaceholderCardThenTestCardStillSearches()
         {
-            WithForm(form =>
+            Ui.WithForm(() => new CANET_410(), form =>
             {
                 Ui.PickTestCard(form, "comboBox_NetCard");
                 Ui.Get<ComboBox>(form, "comboBox_NetCard").SelectedIndex = 0;
@@ -200,7 +185,7 @@ namespace IxsaNor.Tests
         [Fact]
         public void ReplyWithAnotherMacIsAFailure()
         {
-            WithForm(form =>
+            Ui.WithForm(() => new CANET_410(), form =>
             {
                 Ui.PickTestCard(form, "comboBox_NetCard");
                 ListBox list = Ui.Get<ListBox>(form, "listBox_CANET410");
@@ -230,7 +215,7 @@ namespace IxsaNor.Tests
         [InlineData("Chan4Group6Type", 2, "Chan4Group6StartIP Chan4Group6StopIP Chan4Group6Port Chan4Group6sPort", "1011")]
         public void ChoiceSwitchesItsFields(string choice, object value, string fields, string enabled)
         {
-            WithForm(form =>
+            Ui.WithForm(() => new CANET_410(), form =>
             {
                 Put(form, choice, value);
                 Assert.Equal(enabled, Enabled(form, fields));
@@ -240,7 +225,7 @@ namespace IxsaNor.Tests
         [Fact]
         public void UncheckingAChannelMakesItATcpServerWithoutGroups()
         {
-            WithForm(form =>
+            Ui.WithForm(() => new CANET_410(), form =>
             {
                 Put(form, "Chan2En", true, "Chan2Mode", 1, "Chan2Group3Type", 2, "Chan2En", false);
                 Assert.Equal(new object[] { 0, 0, "00000" }, new object[] { ((ComboBox)Find(form, "Chan2Mode")).SelectedIndex,
@@ -255,7 +240,7 @@ namespace IxsaNor.Tests
         [InlineData("Chan4LPort", "6000", null, "6000")]
         public void LeavingALocalPortChecksIt(string box, string port, string message, string kept)
         {
-            WithForm(form =>
+            Ui.WithForm(() => new CANET_410(), form =>
             {
                 Put(form, box, port);
                 Assert.Equal(message == null ? new string[0] : new[] { message }, Ui.Modal(() => Ui.Call(form, "TextBox_CANET410" + box + "Leave")));

@@ -24,21 +24,14 @@ namespace IxsaNor.Tests
         [InlineData(typeof(CANFD_Hub), "textBox_DataBaud1 textBox_DataBaud2 textBox_DataBaud3 textBox_DataBaud4 textBox_DataBaud5 textBox_DataBaud6")]
         public void DeviceTypeSwitchShowsTheDataBaudBoxes(Type type, string boxes)
         {
-            var form = (Form)Activator.CreateInstance(type);
-            try
+            Ui.WithForm(() => (Form)Activator.CreateInstance(type), form =>
             {
-                form.Show();
                 ComboBox device = Ui.Get<ComboBox>(form, "comboBox_Device");
                 device.SelectedIndex = 1;
                 Assert.All(boxes.Split(' '), box => Assert.True(Ui.Get<TextBox>(form, box).Visible));
                 device.SelectedIndex = 0;
                 Assert.All(boxes.Split(' '), box => Assert.False(Ui.Get<TextBox>(form, box).Visible));
-            }
-            finally
-            {
-                Ui.Stop(form);
-                form.Hide();
-            }
+            });
         }
 
         [Theory]
@@ -71,10 +64,8 @@ namespace IxsaNor.Tests
             byte[] file = Enumerable.Range(0, 300).Select(i => (byte)(i * 13 + 1)).ToArray();
             string path = Path.Combine(Path.GetTempPath(), "canfd.SgEle");
             File.WriteAllBytes(path, file);
-            var form = (Form)Activator.CreateInstance(type);
-            try
+            Ui.WithForm(() => (Form)Activator.CreateInstance(type), form =>
             {
-                form.Show();
                 if (form is FwUpdateTool)
                     Ui.Get<ComboBox>(form, "comboBox_Dev").SelectedItem = "CAN(FD) Hub";
                 int taken = 0;
@@ -85,21 +76,14 @@ namespace IxsaNor.Tests
                 Assert.Equal(2, device.Frames.Count);
                 Assert.Equal(Block(Hex("01 41 00 00 00 00"), padded.Take(256)), device.Frames[0]);
                 Assert.Equal(Block(Hex("01 41 FF FF FF FF"), padded.Skip(256)), device.Frames[1]);
-            }
-            finally
-            {
-                Ui.Stop(form);
-                form.Hide();
-            }
+            });
         }
 
         [Fact]
         public void CircleBaudGoesBigEndianWithTheModbusCrcLowByteFirst()
         {
-            var form = new CANFD_Circle();
-            try
+            Ui.WithForm(() => new CANFD_Circle(), form =>
             {
-                form.Show();
                 byte[] registers = null;
                 var device = new SerialDevice(form, frame =>
                 {
@@ -121,21 +105,14 @@ namespace IxsaNor.Tests
                 Assert.Equal("20000", baud.Text);
                 Assert.Equal(Hex("01 10 00 00 00 02 04 00 00 4E 20 C7 D7"), device.Frames[0]);
                 Assert.Equal(Hex("01 03 00 00 00 02 C4 0B"), device.Frames[1]);
-            }
-            finally
-            {
-                Ui.Stop(form);
-                form.Hide();
-            }
+            });
         }
 
         [Fact]
         public void HubChannelRecordsAre28BytesEachWay()
         {
-            var form = new CANFD_Hub();
-            try
+            Ui.WithForm(() => new CANFD_Hub(), form =>
             {
-                form.Show();
                 Ui.Get<ComboBox>(form, "comboBox_Device").SelectedIndex = 1;
                 byte[] block = null;
                 var device = new SerialDevice(form, frame =>
@@ -172,21 +149,14 @@ namespace IxsaNor.Tests
                 Assert.All(texts, text => Assert.Equal(text.Value, Ui.Get<TextBox>(form, text.Key).Text));
                 Assert.All(routes, route => Assert.Equal(route.Value, Ui.Get<CheckBox>(form, route.Key).Checked));
                 Assert.Equal(0, type.SelectedIndex);
-            }
-            finally
-            {
-                Ui.Stop(form);
-                form.Hide();
-            }
+            });
         }
 
         [Fact]
         public void VersionReadFramesCarryTheCrcHighByteFirst()
         {
-            var form = new FwUpdateTool();
-            try
+            Ui.WithForm(() => new FwUpdateTool(), form =>
             {
-                form.Show();
                 byte[] text = Encoding.ASCII.GetBytes("HW V1.0 FW V2.3").Concat(new byte[113]).ToArray();
                 // CRC-16/MODBUS of the reply is 0xD0F7.
                 var device = new SerialDevice(form, frame => Hex("01 43 08 00 80 00").Concat(text).Concat(Hex("D0 F7")).ToArray());
@@ -194,12 +164,7 @@ namespace IxsaNor.Tests
                 Assert.Equal(new[] { "读取版本成功" }, Ui.Modal(() => Ui.Call(form, "Button_ReadHwFwVer_NetClick")));
                 Assert.Equal(Hex("01 42 08 00 00 00 A5 7B"), device.Frames.Single());
                 Assert.Equal("HW V1.0 FW V2.3", Ui.Get<TextBox>(form, "textBox_HwFwVer").Text.TrimEnd('\0'));
-            }
-            finally
-            {
-                Ui.Stop(form);
-                form.Hide();
-            }
+            });
         }
 
         static byte[] Hex(string bytes)

@@ -12,9 +12,7 @@ namespace IxsaNor.Tests
         [Fact]
         public void ConfigStructGoesToTheFormAndBack()
         {
-            var form = new ECAT_TTL();
-            form.Show();
-            try
+            Ui.WithForm(() => new ECAT_TTL(), form =>
             {
                 byte[] reply = new byte[20];
                 MyTool.hexStringToBytes("014302000C008025000000010A001000100049CD", reply, 0);
@@ -44,12 +42,7 @@ namespace IxsaNor.Tests
                     outLen = Convert.ToUInt16(outLen.Text),
                 };
                 Assert.Equal(reply.Skip(6).Take(12), MyTool.structToByteArray(back));
-            }
-            finally
-            {
-                Ui.Stop(form);
-                form.Hide();
-            }
+            });
         }
     }
 }

@@ -11,9 +11,7 @@ namespace IxsaNor.Tests
         [Fact]
         public void ModeAndCommandCountRuleTheChannelControls()
         {
-            var form = new PN_ECAT_MODBUS_4();
-            form.Show();
-            try
+            Ui.WithForm(() => new PN_ECAT_MODBUS_4(), form =>
             {
                 TextBox cmdNum = Ui.Get<TextBox>(form, "textBox_CmdNum_1");
                 DataGridView grid = Ui.Get<DataGridView>(form, "dataGridView_CmdList_1");
@@ -31,12 +29,7 @@ namespace IxsaNor.Tests
                 cmdNum.Text = "2";
                 Ui.Call(form, "TextBox_CmdNum_1Leave");
                 Assert.Equal(2, grid.RowCount);
-            }
-            finally
-            {
-                Ui.Stop(form);
-                form.Hide();
-            }
+            });
         }
 
         [Theory]
@@ -44,9 +37,7 @@ namespace IxsaNor.Tests
         [InlineData(1, " Input[0-7]| | Output[0.0-1.1]| Output[2.0-2.0]| Input[8.0-9.0]")]
         public void MapGivesStatusBitsThenDataBytesAcrossChannels(int monitor, string map)
         {
-            var form = new PN_ECAT_MODBUS_4();
-            form.Show();
-            try
+            Ui.WithForm(() => new PN_ECAT_MODBUS_4(), form =>
             {
                 DataGridView grid1 = Commands(form, 1, "03H 4", "None 0", "0FH 10", "05H 5");
                 DataGridView grid2 = Commands(form, 2, "01H 9");
@@ -56,52 +47,46 @@ namespace IxsaNor.Tests
 
                 Assert.Equal(map, string.Join("|", Row(grid1, 0, 5, 2), Row(grid1, 1, 5, 2), Row(grid1, 2, 5, 2), Row(grid1, 3, 5, 2), Row(grid2, 0, 5, 2)));
                 Assert.Equal("1", Row(grid1, 3, 4, 1));
-            }
-            finally
-            {
-                Ui.Stop(form);
-                form.Hide();
-            }
+            });
         }
 
         [Fact]
         public void SaveThenLoadCfgRestoresTheChannels()
         {
-            var form = new PN_ECAT_MODBUS_4();
-            form.Show();
             string file = Path.Combine(Path.GetTempPath(), "ecat_m4_" + Guid.NewGuid() + ".cfg");
             try
             {
-                DataGridView grid1 = Commands(form, 1, "03H 4", "None 0");
-                grid1.Rows[0].Cells[1].Value = "5";
-                grid1.Rows[0].Cells[3].Value = "100";
-                Ui.Get<ComboBox>(form, "comboBox_Mode_2").SelectedIndex = 1;
-                Ui.Get<TextBox>(form, "textBox_SlvID_2").Text = "7";
-                Ui.Get<ComboBox>(form, "comboBox_Baud_3").Text = "115200";
-                Ui.Get<ComboBox>(form, "comboBox_ParityBit_3").SelectedIndex = 2;
+                Ui.WithForm(() => new PN_ECAT_MODBUS_4(), form =>
+                {
+                    DataGridView grid1 = Commands(form, 1, "03H 4", "None 0");
+                    grid1.Rows[0].Cells[1].Value = "5";
+                    grid1.Rows[0].Cells[3].Value = "100";
+                    Ui.Get<ComboBox>(form, "comboBox_Mode_2").SelectedIndex = 1;
+                    Ui.Get<TextBox>(form, "textBox_SlvID_2").Text = "7";
+                    Ui.Get<ComboBox>(form, "comboBox_Baud_3").Text = "115200";
+                    Ui.Get<ComboBox>(form, "comboBox_ParityBit_3").SelectedIndex = 2;
 
-                Assert.Equal(new[] { file }, Ui.Modal(() => Ui.Call(form, "Button_SaveCfgClick"), file));
-                byte[] saved = File.ReadAllBytes(file);
-                Assert.Equal(2114, saved.Length);
-                // length 2112, ch1 9600 None 1 ... (then nc[2], never set), cmdNum 2, command 1: id 5, 03H, reg 100, len 4, data at byte 1
-                Assert.Equal("400880250000000164006400000000020503640004000100", (BitConverter.ToString(saved, 0, 15) + BitConverter.ToString(saved, 17, 9)).Replace("-", ""));
+                    Assert.Equal(new[] { file }, Ui.Modal(() => Ui.Call(form, "Button_SaveCfgClick"), file));
+                    byte[] saved = File.ReadAllBytes(file);
+                    Assert.Equal(2114, saved.Length);
+                    // length 2112, ch1 9600 None 1 ... (then nc[2], never set), cmdNum 2, command 1: id 5, 03H, reg 100, len 4, data at byte 1
+                    Assert.Equal("400880250000000164006400000000020503640004000100", (BitConverter.ToString(saved, 0, 15) + BitConverter.ToString(saved, 17, 9)).Replace("-", ""));
 
-                Commands(form, 1);
-                Ui.Get<ComboBox>(form, "comboBox_Mode_2").SelectedIndex = 0;
-                Ui.Get<ComboBox>(form, "comboBox_Baud_3").Text = "2400";
-                Ui.Modal(() => Ui.Call(form, "Button_ReadCfgClick"), file);
+                    Commands(form, 1);
+                    Ui.Get<ComboBox>(form, "comboBox_Mode_2").SelectedIndex = 0;
+                    Ui.Get<ComboBox>(form, "comboBox_Baud_3").Text = "2400";
+                    Ui.Modal(() => Ui.Call(form, "Button_ReadCfgClick"), file);
 
-                Assert.Equal("5 03H 100 4", Row(grid1, 0, 1, 4));
-                Assert.Equal(2, grid1.RowCount);
-                Assert.Equal(1, Ui.Get<ComboBox>(form, "comboBox_Mode_2").SelectedIndex);
-                Assert.Equal("7", Ui.Get<TextBox>(form, "textBox_SlvID_2").Text);
-                Assert.Equal("115200", Ui.Get<ComboBox>(form, "comboBox_Baud_3").Text);
-                Assert.Equal(2, Ui.Get<ComboBox>(form, "comboBox_ParityBit_3").SelectedIndex);
+                    Assert.Equal("5 03H 100 4", Row(grid1, 0, 1, 4));
+                    Assert.Equal(2, grid1.RowCount);
+                    Assert.Equal(1, Ui.Get<ComboBox>(form, "comboBox_Mode_2").SelectedIndex);
+                    Assert.Equal("7", Ui.Get<TextBox>(form, "textBox_SlvID_2").Text);
+                    Assert.Equal("115200", Ui.Get<ComboBox>(form, "comboBox_Baud_3").Text);
+                    Assert.Equal(2, Ui.Get<ComboBox>(form, "comboBox_ParityBit_3").SelectedIndex);
+                });
             }
             finally
             {
-                Ui.Stop(form);
-                form.Hide();
                 File.Delete(file);
             }
         }
@@ -109,37 +94,36 @@ namespace IxsaNor.Tests
         [Fact]
         public void ModbusTcpCheckboxFollowsTheLoadedBaudBothWays()
         {
-            var form = new PN_ECAT_MODBUS_4();
-            form.Show();
             string tcpFile = Path.Combine(Path.GetTempPath(), "ecat_m4_tcp_" + Guid.NewGuid() + ".cfg");
             string serialFile = Path.Combine(Path.GetTempPath(), "ecat_m4_com_" + Guid.NewGuid() + ".cfg");
             try
             {
-                CheckBox tcp = Ui.Get<CheckBox>(form, "checkBox_TCP");
-                TabControl tabs = Ui.Get<TabControl>(form, "tabControl_Main");
-                ComboBox baud = Ui.Get<ComboBox>(form, "comboBox_Baud_1");
-                tcp.Checked = true;
-                Assert.Equal(1, tabs.TabCount);
-                Assert.False(baud.Visible);
-                Ui.Modal(() => Ui.Call(form, "Button_SaveCfgClick"), tcpFile);
-                Assert.Equal(1500000u, BitConverter.ToUInt32(File.ReadAllBytes(tcpFile), 2));
-                tcp.Checked = false;
-                baud.Text = "19200";
-                Ui.Modal(() => Ui.Call(form, "Button_SaveCfgClick"), serialFile);
+                Ui.WithForm(() => new PN_ECAT_MODBUS_4(), form =>
+                {
+                    CheckBox tcp = Ui.Get<CheckBox>(form, "checkBox_TCP");
+                    TabControl tabs = Ui.Get<TabControl>(form, "tabControl_Main");
+                    ComboBox baud = Ui.Get<ComboBox>(form, "comboBox_Baud_1");
+                    tcp.Checked = true;
+                    Assert.Equal(1, tabs.TabCount);
+                    Assert.False(baud.Visible);
+                    Ui.Modal(() => Ui.Call(form, "Button_SaveCfgClick"), tcpFile);
+                    Assert.Equal(1500000u, BitConverter.ToUInt32(File.ReadAllBytes(tcpFile), 2));
+                    tcp.Checked = false;
+                    baud.Text = "19200";
+                    Ui.Modal(() => Ui.Call(form, "Button_SaveCfgClick"), serialFile);
 
-                Ui.Modal(() => Ui.Call(form, "Button_ReadCfgClick"), tcpFile);
-                Assert.True(tcp.Checked);
-                Assert.Equal(1, tabs.TabCount);
-                Ui.Modal(() => Ui.Call(form, "Button_ReadCfgClick"), serialFile);
+                    Ui.Modal(() => Ui.Call(form, "Button_ReadCfgClick"), tcpFile);
+                    Assert.True(tcp.Checked);
+                    Assert.Equal(1, tabs.TabCount);
+                    Ui.Modal(() => Ui.Call(form, "Button_ReadCfgClick"), serialFile);
 
-                Assert.False(tcp.Checked);
-                Assert.Equal(4, tabs.TabCount);
-                Assert.Equal("19200", baud.Text);
+                    Assert.False(tcp.Checked);
+                    Assert.Equal(4, tabs.TabCount);
+                    Assert.Equal("19200", baud.Text);
+                });
             }
             finally
             {
-                Ui.Stop(form);
-                form.Hide();
                 File.Delete(tcpFile);
                 File.Delete(serialFile);
             }

@@ -15,7 +15,7 @@ namespace IxsaNor.Tests
             "User_Prm_Data = 0x00,0x0A,0x14\nModule = \"8 Byte In, 4 Byte Out\" 0x17,0x23\nEndModule\n";
 
         // Constructs the form as the chooser does, in a folder holding GSD/<n>.gsd for each text.
-        static Form Open(string kind, params string[] gsd)
+        static Form Create(string kind, params string[] gsd)
         {
             string dir = Path.Combine(Path.GetTempPath(), "profibus-" + Guid.NewGuid());
             Directory.CreateDirectory(Path.Combine(dir, "GSD"));
@@ -25,27 +25,12 @@ namespace IxsaNor.Tests
             Environment.CurrentDirectory = dir;
             try
             {
-                Form form = kind == "PN" ? (Form)new PN_PROFIBUS_M_() : new TCP_PROFIBUS_M_();
-                form.Show();
-                return form;
+                return kind == "PN" ? (Form)new PN_PROFIBUS_M_() : new TCP_PROFIBUS_M_();
             }
             finally
             {
                 Environment.CurrentDirectory = old;
                 Directory.Delete(dir, true);
-            }
-        }
-
-        static void Run(Form form, Action action)
-        {
-            try
-            {
-                action();
-            }
-            finally
-            {
-                Ui.Stop(form);
-                form.Hide();
             }
         }
 
@@ -88,8 +73,7 @@ namespace IxsaNor.Tests
             string both = "Vendor_Name = \"TestVendor\"\nModel_Name = \"Both\"\nIdent_Number = 0xABCD ; c\nModule = \"one\" 0x10\n" +
                 "Module = \"special\" 0xC1,0x43,0x01,0xEE\nExt_User_Prm_Data_Const(0) = 0x00,0x0A ; x\nUser_Prm_Data = 0x01\n";
             string noModule = "Vendor_Name = \"TestVendor\"\nModel_Name = \"NoModule\"\nIdent_Number = 0x1111\n";
-            Form form = Open(kind, TestGsd, both, noModule);
-            Run(form, () =>
+            Ui.WithForm(() => Create(kind, TestGsd, both, noModule), form =>
             {
                 TreeNode vendor = Ui.Get<TreeView>(form, "treeView_GSD").Nodes.Cast<TreeNode>().Single(n => n.Text == "TestVendor");
                 Assert.Equal(new[] { "Both", "TestModel" }, vendor.Nodes.Cast<TreeNode>().Select(n => n.Text).OrderBy(t => t));
@@ -108,8 +92,7 @@ namespace IxsaNor.Tests
         [InlineData("TCP")]
         public void AddEditAndDeleteASlave(string kind)
         {
-            Form form = Open(kind, TestGsd);
-            Run(form, () =>
+            Ui.WithForm(() => Create(kind, TestGsd), form =>
             {
                 // "添加从站" on the vendor node adds nothing; only a model node adds a slave.
                 TreeView gsd = Ui.Get<TreeView>(form, "treeView_GSD");
@@ -139,8 +122,7 @@ namespace IxsaNor.Tests
         {
             // 0x1n / 0x2n count n+1 input / output bytes (doubled with 0x40); a special header (0x30 clear) takes an
             // output length byte for 0x80, then an input one for 0x40, then skips its low nibble of manufacturer bytes.
-            Form form = Open(kind, TestGsd);
-            Run(form, () =>
+            Ui.WithForm(() => Create(kind, TestGsd), form =>
             {
                 GSD_File slave = AddSlave(form);
                 Edit(form, "textBox_CfgData", cfg);
@@ -153,8 +135,7 @@ namespace IxsaNor.Tests
         [InlineData("TCP", "Reg0_H / 1|Reg0_L / 1|Reg1_H / 8|Reg0_H / 4|Reg5_H / 1|Reg2_H / 0")]
         public void MapPlacesStatusThenDataOfEachSlave(string kind, string rows)
         {
-            Form form = Open(kind, TestGsd);
-            Run(form, () =>
+            Ui.WithForm(() => Create(kind, TestGsd), form =>
             {
                 AddSlave(form);
                 Edit(form, "textBox_SlvAddr", "3");
@@ -174,8 +155,7 @@ namespace IxsaNor.Tests
         [InlineData("TCP", "02:49:58:53:44:11     127.0.0.2         TCP-PROFIBUS(M)          v2         v0")]
         public void SearchListsTheGateway(string kind, string line)
         {
-            Form form = Open(kind);
-            Run(form, () =>
+            Ui.WithForm(() => Create(kind), form =>
             {
                 Search(form);
                 Assert.Equal(new[] { line }, Ui.Get<ListBox>(form, "listBox_Device").Items.Cast<string>());
@@ -187,8 +167,7 @@ namespace IxsaNor.Tests
         [InlineData("TCP")]
         public void ChoosingThePlaceholderCardAgainDoesNotThrow(string kind)
         {
-            Form form = Open(kind);
-            Run(form, () =>
+            Ui.WithForm(() => Create(kind), form =>
             {
                 Ui.PickTestCard(form, "comboBox_NetCard");
                 Ui.Get<ComboBox>(form, "comboBox_NetCard").SelectedIndex = 0;
@@ -201,8 +180,7 @@ namespace IxsaNor.Tests
         public void ReadAndWriteFailWhenNoGatewayAnswers(string kind)
         {
             // A MAC that no gateway has: 4 tries of about 150 ms, then the index that got no answer.
-            Form form = Open(kind);
-            Run(form, () =>
+            Ui.WithForm(() => Create(kind), form =>
             {
                 StandIn.Start();
                 Ui.PickTestCard(form, "comboBox_NetCard");
@@ -225,8 +203,7 @@ namespace IxsaNor.Tests
             device.Baud = 6;
             if (kind == "TCP")
                 device.Settings = new byte[] { 192, 168, 1, 99, 255, 255, 0, 0, 192, 168, 1, 254, 0xE8, 0x03 };
-            Form form = Open(kind);
-            Run(form, () =>
+            Ui.WithForm(() => Create(kind), form =>
             {
                 Search(form);
                 Assert.Equal(new[] { "获取网关参数成功" }, Ui.Modal(() => Ui.Call(form, "Button_GetGwClick")));
@@ -246,8 +223,7 @@ namespace IxsaNor.Tests
         [InlineData("TCP")]
         public void WriteThenReadBackGivesTheSlavesWritten(string kind)
         {
-            Form form = Open(kind, TestGsd);
-            Run(form, () =>
+            Ui.WithForm(() => Create(kind, TestGsd), form =>
             {
                 AddSlave(form);
                 Edit(form, "textBox_SlvAddr", "7");
@@ -278,8 +254,7 @@ namespace IxsaNor.Tests
         public void SaveThenLoadRestoresTheSlaves(string kind, int firstRecordAt)
         {
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".cfg");
-            Form form = Open(kind, TestGsd);
-            Run(form, () =>
+            Ui.WithForm(() => Create(kind, TestGsd), form =>
             {
                 AddSlave(form);
                 Edit(form, "textBox_SlvAddr", "9");

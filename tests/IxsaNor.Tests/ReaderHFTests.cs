@@ -32,43 +32,59 @@ namespace IxsaNor.Tests
 
         static void Click(ReaderHF form, string handler) { Do(() => Ui.Call(form, handler)); }
 
-        static ReaderHF Form(int rfType)
+        // Runs the test on a new ReaderHF through Ui.WithForm, ending the form's connection first the way its receive
+        // thread ends cleanly (client gone), since aborting that thread shows a message box from it; then
+        // Ui.WithForm stops the rest.
+        static void WithForm(Action<ReaderHF> test)
+        {
+            Ui.WithForm(() => new ReaderHF(), form =>
+            {
+                try
+                {
+                    test(form);
+                }
+                finally
+                {
+                    TcpClient client = Ui.Get<TcpClient>(form, "client");
+                    Ui.Set(form, "client", null);
+                    Ui.Get<Thread>(form, "tcpReceiveThread")?.Join(1000);
+                    client?.Close();
+                }
+            });
+        }
+
+        // The same with the reader family chosen.
+        static void WithForm(int rfType, Action<ReaderHF> test)
         {
             StandIn.Start();
-            var form = new ReaderHF();
-            form.Show();
-            Box(form, "comboBox_RF_TYPE").SelectedIndex = rfType;
-            return form;
+            WithForm(form =>
+            {
+                Box(form, "comboBox_RF_TYPE").SelectedIndex = rfType;
+                test(form);
+            });
         }
 
         // The form with the reader family chosen, connected by Modbus-TCP to a reader of that family.
-        static ReaderHF Open(int rfType, string port = "502")
+        static void WithReader(int rfType, Action<ReaderHF> test)
         {
-            Reader.Family = new byte[] { 0x20, 0x21, 0x25 }[rfType];
-            ReaderHF form = Form(rfType);
-            Put(form, "comboBox_IP", "127.0.0.2", "textBox_Port", port);
-            Click(form, "Button_OpenTcpClick");
-            return form;
+            WithReader(rfType, "502", test);
         }
 
-        // Ends the form's connection first the way its receive thread ends cleanly (client gone), since aborting
-        // that thread shows a message box from it; then stops the rest.
-        static void Done(ReaderHF form)
+        static void WithReader(int rfType, string port, Action<ReaderHF> test)
         {
-            TcpClient client = Ui.Get<TcpClient>(form, "client");
-            Ui.Set(form, "client", null);
-            Ui.Get<Thread>(form, "tcpReceiveThread")?.Join(1000);
-            client?.Close();
-            Ui.Stop(form);
-            form.Hide();
+            Reader.Family = new byte[] { 0x20, 0x21, 0x25 }[rfType];
+            WithForm(rfType, form =>
+            {
+                Put(form, "comboBox_IP", "127.0.0.2", "textBox_Port", port);
+                Click(form, "Button_OpenTcpClick");
+                test(form);
+            });
         }
 
         [Fact]
         public void ConstructorSelectionsHoldAndFamilyEnablesItsGroups()
         {
-            var form = new ReaderHF();
-            form.Show();
-            try
+            WithForm(form =>
             {
                 Assert.Equal("115200", C(form, "comboBox_ComBaud").Text);
                 Assert.Equal(0, Box(form, "comboBox_RF_TYPE").SelectedIndex);
@@ -85,36 +101,26 @@ namespace IxsaNor.Tests
                 Box(form, "comboBox_RF_TYPE").SelectedIndex = 1;
                 Assert.Equal("快捷模式", C(form, "label39").Text);
                 Assert.True(on("comboBox_UHF_RegularType"));
-            }
-            finally
-            {
-                Done(form);
-            }
+            });
         }
 
         [Fact]
         public void SearchListsTheReaderOfTheChosenFamily()
         {
-            ReaderHF form = Form(2);
-            try
+            WithForm(2, form =>
             {
                 Ui.PickTestCard(form, "comboBox_NetCard");
                 Click(form, "comboBox_IPDropDown");
 
                 Assert.Equal(new object[] { "127.0.0.2" }, Box(form, "comboBox_IP").Items.Cast<object>());
                 Assert.Equal(0x25, Reader.Family);
-            }
-            finally
-            {
-                Done(form);
-            }
+            });
         }
 
         [Fact]
         public void ConnectDisablesTheSerialGroupAndDisconnectRestoresIt()
         {
-            ReaderHF form = Open(0);
-            try
+            WithReader(0, form =>
             {
                 Assert.Equal("断开", C(form, "button_OpenTcp").Text);
                 Assert.False(C(form, "groupBox1").Enabled);
@@ -123,18 +129,13 @@ namespace IxsaNor.Tests
 
                 Assert.Equal("连接", C(form, "button_OpenTcp").Text);
                 Assert.True(C(form, "groupBox1").Enabled);
-            }
-            finally
-            {
-                Done(form);
-            }
+            });
         }
 
         [Fact]
         public void ReadAllShowsBoardAndHfSettingsWithIncreasingTransactionIds()
         {
-            ReaderHF form = Open(0);
-            try
+            WithReader(0, form =>
             {
                 ushort[] r = Reader.Registers;
                 r[0x2712] = 1; r[0x2713] = 0; r[0x2715] = 3;
@@ -156,85 +157,82 @@ namespace IxsaNor.Tests
                 string log = C(form, "textBox_Log").Text;
                 Assert.Contains("Send: 00 00 00 00 00 06 01 03 27 10 00 11", log);
                 Assert.Contains("Send: 00 01 00 00 00 06 01 03 27 21 00 0F", log);
-            }
-            finally
-            {
-                Done(form);
-            }
+            });
         }
 
         [Fact]
         public void BoardWritesAreReadBack()
         {
-            ReaderHF form = Open(0);
-            try
+            WithReader(0, form =>
             {
-                Click(form, "button_ReadAllCfgClick");
-                bool green = !Check(form, "checkBox_greenCfg").Checked, beep = !Check(form, "checkBox_beepCfg").Checked;
-                Do(() => Check(form, "checkBox_greenCfg").Checked = green);
-                Do(() => Check(form, "checkBox_beepCfg").Checked = beep);
-                Put(form, "comboBox_BaudCfg", "38400", "textBox_TCPFlag", "100", "textBox_ModbusID", "5",
-                    "textBox_Mac", "80:01:01:02:03:04", "textBox_IPCfg", "192.168.1.50", "textBox_MaskIPCfg", "255.255.0.0", "textBox_GateIPCfg", "192.168.1.1");
-                foreach (string handler in new[] { "Button_BudCfgClick", "Button_TcpflagClick", "Button_SlaveAddCfgClick", "Button_MacCfgClick" })
-                    Click(form, handler);
-                Do(() => Box(form, "comboBox_Reserved").SelectedIndex = 0);
-                Put(form, "comboBox_BaudCfg", "9600", "textBox_TCPFlag", "", "textBox_Mac", "", "textBox_IPCfg", "", "textBox_MaskIPCfg", "", "textBox_GateIPCfg", "");
+                try
+                {
+                    Click(form, "button_ReadAllCfgClick");
+                    bool green = !Check(form, "checkBox_greenCfg").Checked, beep = !Check(form, "checkBox_beepCfg").Checked;
+                    Do(() => Check(form, "checkBox_greenCfg").Checked = green);
+                    Do(() => Check(form, "checkBox_beepCfg").Checked = beep);
+                    Put(form, "comboBox_BaudCfg", "38400", "textBox_TCPFlag", "100", "textBox_ModbusID", "5",
+                        "textBox_Mac", "80:01:01:02:03:04", "textBox_IPCfg", "192.168.1.50", "textBox_MaskIPCfg", "255.255.0.0", "textBox_GateIPCfg", "192.168.1.1");
+                    foreach (string handler in new[] { "Button_BudCfgClick", "Button_TcpflagClick", "Button_SlaveAddCfgClick", "Button_MacCfgClick" })
+                        Click(form, handler);
+                    Do(() => Box(form, "comboBox_Reserved").SelectedIndex = 0);
+                    Put(form, "comboBox_BaudCfg", "9600", "textBox_TCPFlag", "", "textBox_Mac", "", "textBox_IPCfg", "", "textBox_MaskIPCfg", "", "textBox_GateIPCfg", "");
 
-                Click(form, "button_ReadAllCfgClick");
+                    Click(form, "button_ReadAllCfgClick");
 
-                Assert.Equal(green, Check(form, "checkBox_greenCfg").Checked);
-                Assert.Equal(beep, Check(form, "checkBox_beepCfg").Checked);
-                Assert.Equal(new[] { "38400", "100", "5", "80:01:01:02:03:04", "192.168.1.50", "255.255.0.0", "192.168.1.1" },
-                    new[] { "comboBox_BaudCfg", "textBox_TCPFlag", "textBox_ModbusID", "textBox_Mac", "textBox_IPCfg", "textBox_MaskIPCfg", "textBox_GateIPCfg" }.Select(n => C(form, n).Text));
-                Assert.Contains("Send: 00 64 00 00 00 06 05 06 27 16 00 64", C(form, "textBox_Log").Text);
-                Assert.Equal(2, Reader.Registers[0x2710]);
-                Assert.Equal(-1, Box(form, "comboBox_Reserved").SelectedIndex);
-            }
-            finally
-            {
-                Reader.Registers[0x2714] = 1;
-                Done(form);
-            }
+                    Assert.Equal(green, Check(form, "checkBox_greenCfg").Checked);
+                    Assert.Equal(beep, Check(form, "checkBox_beepCfg").Checked);
+                    Assert.Equal(new[] { "38400", "100", "5", "80:01:01:02:03:04", "192.168.1.50", "255.255.0.0", "192.168.1.1" },
+                        new[] { "comboBox_BaudCfg", "textBox_TCPFlag", "textBox_ModbusID", "textBox_Mac", "textBox_IPCfg", "textBox_MaskIPCfg", "textBox_GateIPCfg" }.Select(n => C(form, n).Text));
+                    Assert.Contains("Send: 00 64 00 00 00 06 05 06 27 16 00 64", C(form, "textBox_Log").Text);
+                    Assert.Equal(2, Reader.Registers[0x2710]);
+                    Assert.Equal(-1, Box(form, "comboBox_Reserved").SelectedIndex);
+                }
+                finally
+                {
+                    Reader.Registers[0x2714] = 1;
+                }
+            });
         }
 
         [Fact]
         public void HfSettingsWritesAreReadBack()
         {
-            ReaderHF form = Open(0);
-            try
+            WithReader(0, form =>
             {
-                Do(() => Box(form, "comboBox_blockSize").SelectedIndex = 1);
-                Put(form, "textBox_page", "9", "textBox_periodAutoHF", "500", "textBox_addAuto", "1", "textBox_blockNumAuto", "2");
-                Box(form, "comboBox_cardType").SelectedIndex = 0;
-                Box(form, "comboBox_dataType").SelectedIndex = 1;
-                Click(form, "Button_PageClick");
-                Click(form, "Button_autoSetClick");
-                bool up = !Check(form, "checkBox_upCfg").Checked, rm = !Check(form, "checkBox_rmCfg").Checked;
-                Do(() => Check(form, "checkBox_upCfg").Checked = up);
-                Do(() => Check(form, "checkBox_rmCfg").Checked = rm);
-                Put(form, "textBox_page", "", "textBox_periodAutoHF", "", "textBox_addAuto", "", "textBox_blockNumAuto", "");
-                Box(form, "comboBox_dataType").SelectedIndex = 0;
+                try
+                {
+                    Do(() => Box(form, "comboBox_blockSize").SelectedIndex = 1);
+                    Put(form, "textBox_page", "9", "textBox_periodAutoHF", "500", "textBox_addAuto", "1", "textBox_blockNumAuto", "2");
+                    Box(form, "comboBox_cardType").SelectedIndex = 0;
+                    Box(form, "comboBox_dataType").SelectedIndex = 1;
+                    Click(form, "Button_PageClick");
+                    Click(form, "Button_autoSetClick");
+                    bool up = !Check(form, "checkBox_upCfg").Checked, rm = !Check(form, "checkBox_rmCfg").Checked;
+                    Do(() => Check(form, "checkBox_upCfg").Checked = up);
+                    Do(() => Check(form, "checkBox_rmCfg").Checked = rm);
+                    Put(form, "textBox_page", "", "textBox_periodAutoHF", "", "textBox_addAuto", "", "textBox_blockNumAuto", "");
+                    Box(form, "comboBox_dataType").SelectedIndex = 0;
 
-                Click(form, "button_ReadAllCfgClick");
+                    Click(form, "button_ReadAllCfgClick");
 
-                Assert.Equal(8, Reader.Registers[0x2721]);
-                Assert.Equal(new[] { "9", "自动读关", "BLOCK", "500", "1", "2" },
-                    new[] { "textBox_page", "button_autoSet", "comboBox_dataType", "textBox_periodAutoHF", "textBox_addAuto", "textBox_blockNumAuto" }.Select(n => C(form, n).Text));
-                Assert.Equal(up, Check(form, "checkBox_upCfg").Checked);
-                Assert.Equal(rm, Check(form, "checkBox_rmCfg").Checked);
-            }
-            finally
-            {
-                Reader.Registers[0x2721] = 4;
-                Done(form);
-            }
+                    Assert.Equal(8, Reader.Registers[0x2721]);
+                    Assert.Equal(new[] { "9", "自动读关", "BLOCK", "500", "1", "2" },
+                        new[] { "textBox_page", "button_autoSet", "comboBox_dataType", "textBox_periodAutoHF", "textBox_addAuto", "textBox_blockNumAuto" }.Select(n => C(form, n).Text));
+                    Assert.Equal(up, Check(form, "checkBox_upCfg").Checked);
+                    Assert.Equal(rm, Check(form, "checkBox_rmCfg").Checked);
+                }
+                finally
+                {
+                    Reader.Registers[0x2721] = 4;
+                }
+            });
         }
 
         [Fact]
         public void HfCardUidBlocksAndContinuousWrite()
         {
-            ReaderHF form = Open(0);
-            try
+            WithReader(0, form =>
             {
                 Click(form, "Button_ReadUIDClick");
                 Assert.Equal("E0 04 01 02 03 04 05 06 ", C(form, "textBox_cardData").Text);
@@ -251,18 +249,13 @@ namespace IxsaNor.Tests
                 Do(() => Ui.Call(form, "Timer_hf_Write_Tick"));
                 Do(() => Check(form, "checkBox_HF_Con_Write").Checked = false);
                 Assert.Equal(new ushort[] { 0xDEAD, 0xBEEF, 0x0102, 0x0304 }, Reader.Registers.Skip(4).Take(4));
-            }
-            finally
-            {
-                Done(form);
-            }
+            });
         }
 
         [Fact]
         public void HfAutoReadFillsTheCache()
         {
-            ReaderHF form = Open(0);
-            try
+            WithReader(0, form =>
             {
                 Reader.Registers[0x2721] = 4;
                 Reader.Registers[5] = 0x5A5A;
@@ -276,18 +269,13 @@ namespace IxsaNor.Tests
                 Assert.Equal(string.Format("{0:X2} {1:X2} 5A 5A ", Reader.Registers[4] >> 8, Reader.Registers[4] & 0xFF), C(form, "textBox_cardData").Text);
                 Click(form, "Button_autoSetClick");
                 Assert.Equal(0, Reader.Registers[0x2723]);
-            }
-            finally
-            {
-                Done(form);
-            }
+            });
         }
 
         [Fact]
         public void UhfTagWritesAreReadBack()
         {
-            ReaderHF form = Open(1);
-            try
+            WithReader(1, form =>
             {
                 Put(form, "textBox_PWDKill", "12345678", "textBox_PWDData", "87654321");
                 Click(form, "Button10Click");
@@ -306,35 +294,25 @@ namespace IxsaNor.Tests
                 Box(form, "comboBox_oneKeySelect").SelectedIndex = 1;
                 Click(form, "Button_OneKeyClick");
                 Assert.Equal("E2 80 11 00 20 00 51 6B ", C(form, "textBox_TID").Text);
-            }
-            finally
-            {
-                Done(form);
-            }
+            });
         }
 
         [Fact]
         public void ChoosingTheRegularReadTypeReadsThatArea()
         {
-            ReaderHF form = Open(1);
-            try
+            WithReader(1, form =>
             {
                 Do(() => Box(form, "comboBox_UHF_RegularType").SelectedIndex = 1);
 
                 Assert.Equal("E2 80 11 00 20 00 51 6B ", C(form, "textBox_TID").Text);
                 Assert.Equal(1, Reader.Registers[0x2733]);
-            }
-            finally
-            {
-                Done(form);
-            }
+            });
         }
 
         [Fact]
         public void UhfSettingsWritesAreReadBack()
         {
-            ReaderHF form = Open(1);
-            try
+            WithReader(1, form =>
             {
                 Box(form, "comboBox_UHFRF").SelectedIndex = 5;
                 Box(form, "comboBox_AutoType").SelectedIndex = 2;
@@ -355,18 +333,13 @@ namespace IxsaNor.Tests
                 Assert.Equal("20", C(form, "textBox_UHFAuto_period").Text);
                 Assert.Equal(rm, Check(form, "checkBox_UHF_rmCfg").Checked);
                 Assert.Equal(up, Check(form, "checkBox_UHF_upCfg").Checked);
-            }
-            finally
-            {
-                Done(form);
-            }
+            });
         }
 
         [Fact]
         public void HighPowerUhfReadAllShowsRegionAndAutoReadRange()
         {
-            ReaderHF form = Open(2);
-            try
+            WithReader(2, form =>
             {
                 Reader.Registers[0x2733] = 0x0208;
 
@@ -376,18 +349,13 @@ namespace IxsaNor.Tests
                 Assert.False(C(form, "comboBox_quickRF").Enabled);
                 Assert.Equal("2", C(form, "textBox_uhf_auto_add").Text);
                 Assert.Equal("8", C(form, "textBox_uhf_auto_len").Text);
-            }
-            finally
-            {
-                Done(form);
-            }
+            });
         }
 
         [Fact]
         public void LedAndBeeperTests()
         {
-            ReaderHF form = Open(0);
-            try
+            WithReader(0, form =>
             {
                 Box(form, "comboBox_BD_DEV").SelectedIndex = 0;
                 Put(form, "textBox_Period", "50", "textBox_times", "3");
@@ -400,18 +368,13 @@ namespace IxsaNor.Tests
                 Assert.Equal(1, Reader.Registers[0xE4]);
                 Click(form, "Button_stateOnClick");
                 Assert.Equal(0, Reader.Registers[0xE4]);
-            }
-            finally
-            {
-                Done(form);
-            }
+            });
         }
 
         [Fact]
         public void ResetOverTcpDisconnectsAndReenablesTheSerialGroup()
         {
-            ReaderHF form = Open(0);
-            try
+            WithReader(0, form =>
             {
                 Reader.Registers[0x2711] = 0;
 
@@ -420,31 +383,28 @@ namespace IxsaNor.Tests
                 Assert.Equal("连接", C(form, "button_OpenTcp").Text);
                 Assert.True(C(form, "groupBox1").Enabled);
                 Assert.True(SpinWait.SpinUntil(() => Reader.Registers[0x2711] == 1, 1000));
-            }
-            finally
-            {
-                Done(form);
-            }
+            });
         }
 
         [Fact]
         public void BaudCodeOutOfRangeStopsTheReadAll()
         {
-            ReaderHF form = Open(0);
-            try
+            WithReader(0, form =>
             {
-                Reader.Registers[0x2715] = 7;
-                Reader.Registers[0x2716] = 0x1234;
+                try
+                {
+                    Reader.Registers[0x2715] = 7;
+                    Reader.Registers[0x2716] = 0x1234;
 
-                Assert.Equal(new[] { "receive an incomprehensibilty response!" }, Ui.Modal(() => Ui.Call(form, "button_ReadAllCfgClick")));
-                Assert.Equal("0", C(form, "textBox_TCPFlag").Text);
-            }
-            finally
-            {
-                Reader.Registers[0x2715] = 0;
-                Reader.Registers[0x2716] = 0;
-                Done(form);
-            }
+                    Assert.Equal(new[] { "receive an incomprehensibilty response!" }, Ui.Modal(() => Ui.Call(form, "button_ReadAllCfgClick")));
+                    Assert.Equal("0", C(form, "textBox_TCPFlag").Text);
+                }
+                finally
+                {
+                    Reader.Registers[0x2715] = 0;
+                    Reader.Registers[0x2716] = 0;
+                }
+            });
         }
 
         [Fact]
@@ -463,15 +423,16 @@ namespace IxsaNor.Tests
                     Thread.Sleep(1000);
                 }
             }) { IsBackground = true }.Start();
-            ReaderHF form = Open(0, "5020");
             try
             {
-                Assert.Equal(new[] { "不能理解接收到的数据" }, Ui.Modal(() => Ui.Call(form, "Button_ReadUIDClick")));
-                Assert.Equal("", C(form, "textBox_cardData").Text);
+                WithReader(0, "5020", form =>
+                {
+                    Assert.Equal(new[] { "不能理解接收到的数据" }, Ui.Modal(() => Ui.Call(form, "Button_ReadUIDClick")));
+                    Assert.Equal("", C(form, "textBox_cardData").Text);
+                });
             }
             finally
             {
-                Done(form);
                 peer.Stop();
             }
         }
@@ -501,8 +462,7 @@ namespace IxsaNor.Tests
         [InlineData(0, "textBox_addAuto", "32", "Button_HF_ReadCacheClick", "请输入自动读地址，范围0-63")]
         public void OutOfRangeChoicesAreRejectedBeforeSending(int rfType, string control, object value, string handler, string message)
         {
-            ReaderHF form = Form(rfType);
-            try
+            WithForm(rfType, form =>
             {
                 if (value is int index)
                     Box(form, control).SelectedIndex = index;
@@ -510,11 +470,7 @@ namespace IxsaNor.Tests
                     Put(form, control, (string)value);
 
                 Assert.Equal(new[] { message }, Ui.Modal(() => Ui.Call(form, handler)));
-            }
-            finally
-            {
-                Done(form);
-            }
+            });
         }
 
         [Theory]
@@ -523,8 +479,7 @@ namespace IxsaNor.Tests
         [InlineData("1", "5")]
         public void RejectedContinuousReadUnticksItself(string blocks, string period)
         {
-            ReaderHF form = Form(0);
-            try
+            WithForm(0, form =>
             {
                 Put(form, "textBox_add", "0", "textBox_bnum", blocks, "textBox_ContinuePeriod", period);
 
@@ -532,11 +487,7 @@ namespace IxsaNor.Tests
 
                 Assert.False(Check(form, "checkBox_Con_Read").Checked);
                 Assert.False(Ui.Get<bool>(form, "isContinuously"));
-            }
-            finally
-            {
-                Done(form);
-            }
+            });
         }
     }
 }

@@ -106,7 +106,7 @@ namespace IxsaNor.Tests
         [InlineData("Profibus", false, "Modbus从站")]
         public void S7ProtocolDecidesPpiAddressChangeAndExtensionPortProtocol(string protocol, bool ppiChangeAddr, string hmiProtocol)
         {
-            With(form =>
+            Ui.WithForm(() => new S7200_300_400_ETH(), form =>
             {
                 CheckBox changeAddr = Ui.Get<CheckBox>(form, "checkBox_PpiChangeAddr");
                 Combo(form, "comboBox_S7_Protocol").Text = "PPI";
@@ -121,7 +121,7 @@ namespace IxsaNor.Tests
         [Fact]
         public void ExtensionPortPpiFixesItsFrameAndOnlyPpiAdaptsItsBaud()
         {
-            With(form =>
+            Ui.WithForm(() => new S7200_300_400_ETH(), form =>
             {
                 ComboBox protocol = Combo(form, "comboBox_HmiProtocol"), baud = Combo(form, "comboBox_HmiBaud");
                 ComboBox parity = Combo(form, "comboBox_HmiParity"), stop = Combo(form, "comboBox_HmiStop");
@@ -144,7 +144,7 @@ namespace IxsaNor.Tests
         [Fact]
         public void ChoosingThePromptCardAfterTheTestCardDoesNotThrow()
         {
-            With(form =>
+            Ui.WithForm(() => new S7200_300_400_ETH(), form =>
             {
                 Ui.PickTestCard(form, "comboBox_NetCard");
                 Combo(form, "comboBox_NetCard").SelectedIndex = 0;
@@ -161,27 +161,12 @@ namespace IxsaNor.Tests
             return Ui.Get<DataGridView>(form, "dataGridView_Map");
         }
 
-        static void With(Action<S7200_300_400_ETH> test)
-        {
-            var form = new S7200_300_400_ETH();
-            form.Show();
-            try
-            {
-                test(form);
-            }
-            finally
-            {
-                Ui.Stop(form);
-                form.Hide();
-            }
-        }
-
         // Opens the form on the test card, searches and selects the stand-in device, which is back at its initial block.
         static void WithDevice(Action<S7200_300_400_ETH, S7200_300_400_ETHDevice> test)
         {
             S7200_300_400_ETHDevice device = StandIn.Start().Get<S7200_300_400_ETHDevice>();
             device.Block = (byte[])device.Initial.Clone();
-            With(form =>
+            Ui.WithForm(() => new S7200_300_400_ETH(), form =>
             {
                 Ui.PickTestCard(form, "comboBox_NetCard");
                 Ui.Call(form, "Button_SearchClick");

@@ -123,7 +123,7 @@ namespace IxsaNor.Tests
         [InlineData(5, 1, 1, "000010100111")]
         public void WorkModeDhcpAndRemoteTypeEnableTheirFields(int mode, int dhcp, int remoteType, string enabled)
         {
-            With(form =>
+            Ui.WithForm(() => new TCP232_110(), form =>
             {
                 Ui.Get<ComboBox>(form, "comboBox_DHCP").SelectedIndex = dhcp;
                 Ui.Get<ComboBox>(form, "comboBox_RType").SelectedIndex = remoteType;
@@ -135,7 +135,7 @@ namespace IxsaNor.Tests
         [Fact]
         public void ChoosingThePromptCardAfterTheTestCardDoesNotThrow()
         {
-            With(form =>
+            Ui.WithForm(() => new TCP232_110(), form =>
             {
                 Ui.PickTestCard(form, "comboBox_NetCard");
                 Ui.Get<ComboBox>(form, "comboBox_NetCard").SelectedIndex = 0;
@@ -158,27 +158,12 @@ namespace IxsaNor.Tests
                 Ui.Get<Control>(form, fields[i]).Text = texts[i];
         }
 
-        static void With(Action<TCP232_110> test)
-        {
-            var form = new TCP232_110();
-            form.Show();
-            try
-            {
-                test(form);
-            }
-            finally
-            {
-                Ui.Stop(form);
-                form.Hide();
-            }
-        }
-
         // Opens the form on the test card, searches and selects the stand-in device, which is back at its factory block.
         static void WithDevice(Action<TCP232_110, Tcp232_110Device> test)
         {
             Tcp232_110Device device = StandIn.Start().Get<Tcp232_110Device>();
             device.Block = (byte[])device.Initial.Clone();
-            With(form =>
+            Ui.WithForm(() => new TCP232_110(), form =>
             {
                 Ui.PickTestCard(form, "comboBox_NetCard");
                 Ui.Call(form, "Button_TCP110SearchClick");

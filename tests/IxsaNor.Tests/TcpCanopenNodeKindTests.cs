@@ -8,9 +8,7 @@ namespace IxsaNor.Tests
         [Fact]
         public void ClickedNodeKindDecidesHowGridEditsAreParsed()
         {
-            var form = new TCP_CANOPEN();
-            form.Show();
-            try
+            Ui.WithForm(() => new TCP_CANOPEN(), form =>
             {
                 TreeView tree = Ui.Get<TreeView>(form, "treeView_Slave");
                 DataGridView grid = Ui.Get<DataGridView>(form, "dataGridView_Master");
@@ -20,12 +18,7 @@ namespace IxsaNor.Tests
                 grid.Rows[0].Cells[1].Value = "1234";
 
                 Assert.Equal(1234, ((TCP_CANOPEN.GwStruct)gateway.Tag).tcpTimoMs);
-            }
-            finally
-            {
-                Ui.Stop(form);
-                form.Hide();
-            }
+            });
         }
     }
 }

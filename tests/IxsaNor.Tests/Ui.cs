@@ -109,6 +109,23 @@ namespace IxsaNor.Tests
             box.SelectedIndex = box.Items.Cast<object>().ToList().FindIndex(item => item.ToString().StartsWith("127.0.0.2"));
         }
 
+        // Opens a device form as the chooser does (new, Show), runs the test on it, then stops what the form started
+        // and hides it (never Close: forms end the process when closed).
+        public static void WithForm<T>(Func<T> open, Action<T> test) where T : Form
+        {
+            T form = open();
+            try
+            {
+                form.Show();
+                test(form);
+            }
+            finally
+            {
+                Stop(form);
+                form.Hide();
+            }
+        }
+
         // Stops what the form started: its threads, sockets, serial ports and timers.
         public static void Stop(object form)
         {
