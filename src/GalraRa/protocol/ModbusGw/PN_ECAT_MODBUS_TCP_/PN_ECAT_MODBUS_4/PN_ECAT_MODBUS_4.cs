@@ -149,6 +149,7 @@ namespace IxsaNor
 					ipe = new IPEndPoint(IPAddress.Broadcast, SEND_PORT);
 					udpSocket.SendTo(sendBuffer, sendCount, SocketFlags.None, ipe);
                 }
+				Thread.Sleep(1);
 			}
 		}
 
@@ -562,7 +563,8 @@ namespace IxsaNor
             string[] name;
 
             name = comboBox_NetCard.Text.Trim().Split('(');
-            IPAddress ip = IPAddress.Parse(name[0]);
+            IPAddress ip;
+            if (!IPAddress.TryParse(name[0], out ip)) return;
 
             //创建UDP套接字
             udpSocket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
