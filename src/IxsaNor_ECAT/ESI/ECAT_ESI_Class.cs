@@ -341,7 +341,7 @@ namespace IxsaNor
                     if (encoding != "UTF-8" && encoding != "utf-8")                   // UTF-8直接加载，否则需要读取、编码、再加载
                     {
                         string temp = System.IO.File.ReadAllText("XML/" + fileInfo.Name, Encoding.GetEncoding(encoding));
-                        byte[] utf8Bytes = System.Text.Encoding.GetEncoding(encoding).GetBytes(temp);
+                        byte[] utf8Bytes = System.Text.Encoding.UTF8.GetBytes(temp);
                         string utf8String = System.Text.Encoding.UTF8.GetString(utf8Bytes);
                         xmlDoc.LoadXml(utf8String);
                     }
