@@ -2,20 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
-using System.IO.Ports;
 using System.Linq;
-using System.Reflection;
-using System.Runtime.Remoting.Messaging;
-using System.Runtime.Remoting.Proxies;
 using System.Text;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
 namespace IxsaNor.Tests
 {
     // CANFD_Circle, CANFD_Hub and the serial jobs of FwUpdateTool. Mono neither opens a pty as a serial port nor
-    // raises DataReceived, so the serial tests play the device on the form's own port (SerialDevice below) and
+    // raises DataReceived, so the serial tests play the device on the form's own port (Ui.cs's SerialDevice) and
     // check the frames the handlers write: the 0x41 firmware blocks, the Modbus CRC orders, the Hub's records.
     public class CanfdTests
     {
@@ -74,8 +69,8 @@ namespace IxsaNor.Tests
                 Assert.Equal(new[] { "固件升级成功" }, Ui.Modal(() => Ui.Call(form, handler), path));
                 byte[] padded = file.Concat(Enumerable.Repeat((byte)0xFF, 212)).ToArray();
                 Assert.Equal(2, device.Frames.Count);
-                Assert.Equal(Block(Hex("01 41 00 00 00 00"), padded.Take(256)), device.Frames[0]);
-                Assert.Equal(Block(Hex("01 41 FF FF FF FF"), padded.Skip(256)), device.Frames[1]);
+                Assert.Equal(Block(Ui.Hex("01 41 00 00 00 00"), padded.Take(256)), device.Frames[0]);
+                Assert.Equal(Block(Ui.Hex("01 41 FF FF FF FF"), padded.Skip(256)), device.Frames[1]);
             });
         }
 
@@ -103,8 +98,8 @@ namespace IxsaNor.Tests
                 baud.Text = "";
                 Assert.Equal(new[] { "波特率获取成功！" }, Ui.Modal(() => Ui.Call(form, "Button_CanCircleGetClick")));
                 Assert.Equal("20000", baud.Text);
-                Assert.Equal(Hex("01 10 00 00 00 02 04 00 00 4E 20 C7 D7"), device.Frames[0]);
-                Assert.Equal(Hex("01 03 00 00 00 02 C4 0B"), device.Frames[1]);
+                Assert.Equal(Ui.Hex("01 10 00 00 00 02 04 00 00 4E 20 C7 D7"), device.Frames[0]);
+                Assert.Equal(Ui.Hex("01 03 00 00 00 02 C4 0B"), device.Frames[1]);
             });
         }
 
@@ -135,8 +130,8 @@ namespace IxsaNor.Tests
 
                 Assert.Equal(new[] { "配置成功！" }, Ui.Modal(() => Ui.Call(form, "Button_CanCricleSetClick")));
                 Assert.Equal(185, device.Frames[0].Length);
-                Assert.Equal(Hex("01 10 00 00 00 58 B0 00 00 00 00 55 55 00 00"), device.Frames[0].Take(15));
-                Assert.Equal(Hex("11 00 00 00 20 A1 07 00 80 84 1E 00 01 00 00 00 23 01 FF 07 00 10 00 00 FF FF FF 1F"),
+                Assert.Equal(Ui.Hex("01 10 00 00 00 58 B0 00 00 00 00 55 55 00 00"), device.Frames[0].Take(15));
+                Assert.Equal(Ui.Hex("11 00 00 00 20 A1 07 00 80 84 1E 00 01 00 00 00 23 01 FF 07 00 10 00 00 FF FF FF 1F"),
                     device.Frames[0].Skip(15 + 2 * 28).Take(28));
 
                 foreach (var text in texts)
@@ -145,7 +140,7 @@ namespace IxsaNor.Tests
                     Ui.Get<CheckBox>(form, route.Key).Checked = !route.Value;
                 type.SelectedIndex = 2;
                 Assert.Equal(new[] { "获取成功！" }, Ui.Modal(() => Ui.Call(form, "Button_CanCircleGetClick")));
-                Assert.Equal(Hex("01 03 00 00 00 58 44 30"), device.Frames[1]);
+                Assert.Equal(Ui.Hex("01 03 00 00 00 58 44 30"), device.Frames[1]);
                 Assert.All(texts, text => Assert.Equal(text.Value, Ui.Get<TextBox>(form, text.Key).Text));
                 Assert.All(routes, route => Assert.Equal(route.Value, Ui.Get<CheckBox>(form, route.Key).Checked));
                 Assert.Equal(0, type.SelectedIndex);
@@ -159,17 +154,12 @@ namespace IxsaNor.Tests
             {
                 byte[] text = Encoding.ASCII.GetBytes("HW V1.0 FW V2.3").Concat(new byte[113]).ToArray();
                 // CRC-16/MODBUS of the reply is 0xD0F7.
-                var device = new SerialDevice(form, frame => Hex("01 43 08 00 80 00").Concat(text).Concat(Hex("D0 F7")).ToArray());
+                var device = new SerialDevice(form, frame => Ui.Hex("01 43 08 00 80 00").Concat(text).Concat(Ui.Hex("D0 F7")).ToArray());
 
                 Assert.Equal(new[] { "读取版本成功" }, Ui.Modal(() => Ui.Call(form, "Button_ReadHwFwVer_NetClick")));
-                Assert.Equal(Hex("01 42 08 00 00 00 A5 7B"), device.Frames.Single());
+                Assert.Equal(Ui.Hex("01 42 08 00 00 00 A5 7B"), device.Frames.Single());
                 Assert.Equal("HW V1.0 FW V2.3", Ui.Get<TextBox>(form, "textBox_HwFwVer").Text.TrimEnd('\0'));
             });
-        }
-
-        static byte[] Hex(string bytes)
-        {
-            return bytes.Split(' ').Select(b => Convert.ToByte(b, 16)).ToArray();
         }
 
         // A 0x41 firmware frame: head, 256 data bytes, low byte of the sum of all before it.
@@ -177,45 +167,6 @@ namespace IxsaNor.Tests
         {
             byte[] frame = head.Concat(data).ToArray();
             return frame.Concat(new[] { (byte)frame.Sum(b => b) }).ToArray();
-        }
-
-        // Plays the device on the form's serial port: the port counts as open, each Write is kept in Frames and
-        // the reply to it lands in the form's receive buffer 20 ms later, where DataReceived would put it.
-        class SerialDevice : RealProxy
-        {
-            const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
-            public readonly List<byte[]> Frames = new List<byte[]>();
-            readonly Form form;
-            readonly Func<byte[], byte[]> reply;
-
-            public SerialDevice(Form form, Func<byte[], byte[]> reply) : base(typeof(SerialPort).GetField("stream", Private).FieldType)
-            {
-                this.form = form;
-                this.reply = reply;
-                SerialPort port = Ui.Get<SerialPort>(form, "serialPort_Cfg");
-                typeof(SerialPort).GetField("stream", Private).SetValue(port, GetTransparentProxy());
-                typeof(SerialPort).GetField("is_open", Private).SetValue(port, true);
-            }
-
-            public override IMessage Invoke(IMessage message)
-            {
-                var call = (IMethodCallMessage)message;
-                if (call.MethodName == "Write")
-                {
-                    byte[] frame = ((byte[])call.Args[0]).Skip((int)call.Args[1]).Take((int)call.Args[2]).ToArray();
-                    Frames.Add(frame);
-                    byte[] answer = reply(frame);
-                    new Thread(() =>
-                    {
-                        Thread.Sleep(20);
-                        answer.CopyTo(Ui.Get<byte[]>(form, "receiveBuffer"), 0);
-                        Ui.Set(form, "receiveCount", answer.Length);
-                    }).Start();
-                }
-                Type type = ((MethodInfo)call.MethodBase).ReturnType;
-                object value = type.IsValueType && type != typeof(void) ? Activator.CreateInstance(type) : null;
-                return new ReturnMessage(value, null, 0, call.LogicalCallContext, call);
-            }
         }
     }
 }

@@ -4,6 +4,8 @@ using System.IO.Ports;
 using System.Linq;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -102,6 +104,11 @@ namespace IxsaNor.Tests
             throw new MissingFieldException(field);
         }
 
+        public static byte[] Hex(string bytes)
+        {
+            return bytes.Split(' ').Select(b => Convert.ToByte(b, 16)).ToArray();
+        }
+
         // Picks the test network's card (127.0.0.2 on the namespace's loopback), which opens the form's socket.
         public static void PickTestCard(object form, string combo)
         {
@@ -143,6 +150,65 @@ namespace IxsaNor.Tests
                 else if (value is System.Windows.Forms.Timer timer)
                     timer.Stop();
             }
+        }
+    }
+
+    // Plays the device on the form's serial port: the port counts as open and each Write is kept in Frames; 20 ms
+    // later the reply to it waits on the port and the form's SerialPort_CfgDataReceived reads it, as DataReceived
+    // would (Mono never raises it).
+    class SerialDevice : RealProxy
+    {
+        const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+        public readonly List<byte[]> Frames = new List<byte[]>();
+        readonly Queue<byte> line = new Queue<byte>();
+        readonly SerialPort port;
+        readonly Form form;
+        readonly Func<byte[], byte[]> reply;
+
+        public SerialDevice(Form form, Func<byte[], byte[]> reply) : base(typeof(SerialPort).GetField("stream", Private).FieldType)
+        {
+            this.form = form;
+            this.reply = reply;
+            port = Ui.Get<SerialPort>(form, "serialPort_Cfg");
+            typeof(SerialPort).GetField("stream", Private).SetValue(port, GetTransparentProxy());
+            typeof(SerialPort).GetField("is_open", Private).SetValue(port, true);
+        }
+
+        public override IMessage Invoke(IMessage message)
+        {
+            var call = (IMethodCallMessage)message;
+            Type type = ((MethodInfo)call.MethodBase).ReturnType;
+            object value = type.IsValueType && type != typeof(void) ? Activator.CreateInstance(type) : null;
+            lock (line)
+            {
+                if (call.MethodName == "Write")
+                {
+                    byte[] frame = ((byte[])call.Args[0]).Skip((int)call.Args[1]).Take((int)call.Args[2]).ToArray();
+                    Frames.Add(frame);
+                    byte[] answer = reply(frame);
+                    new Thread(() =>
+                    {
+                        Thread.Sleep(20);
+                        lock (line)
+                            answer.ToList().ForEach(line.Enqueue);
+                        if (port.IsOpen)
+                            Ui.Call(form, "SerialPort_CfgDataReceived", port, null);
+                    }).Start();
+                }
+                else if (call.MethodName == "get_BytesToRead")
+                {
+                    value = line.Count;
+                }
+                else if (call.MethodName == "Read")
+                {
+                    var buffer = (byte[])call.Args[0];
+                    int count = 0;
+                    for (; count < (int)call.Args[2] && line.Count > 0; count++)
+                        buffer[(int)call.Args[1] + count] = line.Dequeue();
+                    value = count;
+                }
+            }
+            return new ReturnMessage(value, null, 0, call.LogicalCallContext, call);
         }
     }
 }
