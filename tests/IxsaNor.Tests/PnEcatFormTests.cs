@@ -54,6 +54,14 @@ namespace IxsaNor.Tests
             Assert.Equal(16, Device(Load(Esi)).esiStartList[0].bitLen);
         }
 
+        [Fact]
+        public void EsiFileInAnotherEncodingKeepsItsNonAsciiText()
+        {
+            string latin1 = Esi.Replace("UTF-8", "ISO-8859-1").Replace("Test IO 8DI/8DO", "Ausgänge 8DO");
+
+            Assert.Equal("Ausgänge 8DO", Load(latin1, Encoding.GetEncoding("ISO-8859-1")).Nodes[0].Nodes[0].Nodes[0].Text);
+        }
+
         [Theory]
         [InlineData("#x1A", 26)]
         [InlineData("26", 26)]
@@ -186,12 +194,12 @@ namespace IxsaNor.Tests
         }
 
         // Writes the ESI text to XML/ in a fresh current directory, as parseXML_ToTreeView reads it, and loads it.
-        static TreeView Load(string xml)
+        static TreeView Load(string xml, Encoding encoding = null)
         {
             string dir = Path.Combine(Path.GetTempPath(), "ecat_esi_" + Guid.NewGuid());
             string cwd = Environment.CurrentDirectory;
             Directory.CreateDirectory(Path.Combine(dir, "XML"));
-            File.WriteAllText(Path.Combine(dir, "XML", "test.xml"), xml);
+            File.WriteAllText(Path.Combine(dir, "XML", "test.xml"), xml, encoding ?? new UTF8Encoding(false));
             var tree = new TreeView();
             try
             {

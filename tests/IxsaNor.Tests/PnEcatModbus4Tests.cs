@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Runtime.InteropServices;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -127,6 +128,22 @@ namespace IxsaNor.Tests
                 File.Delete(tcpFile);
                 File.Delete(serialFile);
             }
+        }
+
+        // Each pick of a card aborts the send and receive threads of the one before: the spinning send loop must let
+        // that abort land without crashing Mono, and the prompt item must not be parsed as an address.
+        [Fact]
+        public void ChoosingTheCardAgainAndThePromptItemKeepsTheProcessAlive()
+        {
+            Ui.WithForm(() => new PN_ECAT_MODBUS_4(), form =>
+            {
+                ComboBox cards = Ui.Get<ComboBox>(form, "comboBox_NetCard");
+                Ui.PickTestCard(form, "comboBox_NetCard");
+                cards.SelectedIndex = 0;
+                Ui.PickTestCard(form, "comboBox_NetCard");
+                Assert.True(Ui.Get<Thread>(form, "t1").IsAlive);
+                cards.SelectedIndex = 0;
+            });
         }
 
         // Serial frames (read ch0, restart, ECAT_TTL read reply, a plain RTU request): the CRC goes on the wire
