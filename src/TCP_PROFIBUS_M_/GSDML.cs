@@ -127,6 +127,142 @@ namespace IxsaNor
             InitializeComponent();
             comboBox_Baud.SelectedIndex = 5;
 
+            loadGsdFiles();
+
+            //获取本机网络接口列表
+            NetworkInterface[] networkCards = NetworkInterface.GetAllNetworkInterfaces();
+            int num = 1;//数组计数
+
+            foreach (NetworkInterface n in networkCards)
+            {
+                IPInterfaceProperties ip_Properties = n.GetIPProperties();
+                //IP地址集合
+                UnicastIPAddressInformationCollection ip_Collection = ip_Properties.UnicastAddresses;
+
+                foreach (UnicastIPAddressInformation ip_add in ip_Collection)
+                {
+                    if (ip_add.Address.AddressFamily == AddressFamily.InterNetwork)
+                    {
+                        string ip = ip_add.Address.ToString();
+                        if (ip != "127.0.0.1")
+                        {
+                            comboBox_NetCard.Items.Insert(num++, ip + "(" + n.Name + ")");
+                        }
+
+                    }
+                }
+                comboBox_NetCard.SelectedIndex = 0;
+            }
+
+            sendBuffer[0] = 116;
+            sendBuffer[1] = 106;
+            sendBuffer[2] = 45;
+            sendBuffer[3] = 115;
+            sendBuffer[4] = 97;
+            sendBuffer[5] = 110;
+            sendBuffer[6] = 103;
+            sendBuffer[7] = 101;
+            sendBuffer[8] = 57;
+            sendBuffer[9] = 57;
+            sendBuffer[10] = 57;
+            sendBuffer[11] = 0x11;
+            sendBuffer[12] = 0xff;
+            sendBuffer[13] = 0xff;
+            sendBuffer[14] = 0x11;
+        }
+
+        private void createSendReceiveThread()
+        {
+            t1 = new System.Threading.Thread(new ThreadStart(sendMsg));
+            t1.Start();
+
+            t2 = new System.Threading.Thread(new ThreadStart(receiveMsg));
+            t2.Start();
+
+        }
+
+        //发送线程
+        private void sendMsg()
+        {
+            while (true)
+            {
+                //有数据发送
+                if (sendFlag == 1)
+                {
+                    sendFlag = 0;
+                    EndPoint point1 = new IPEndPoint(IPAddress.Broadcast, SEND_PORT);
+                    udpSocket.SendTo(sendBuffer, sendCount, SocketFlags.None, point1);
+                }
+                Thread.Sleep(1);
+
+            }
+        }
+
+        //接收线程
+        private void receiveMsg()
+        {
+            while (true)
+            {
+                //定义接收端
+                EndPoint point = new IPEndPoint(IPAddress.Any, 0);
+                byte[] buffer = new byte[1024 * 64];//缓冲区
+                int length = udpSocket.ReceiveFrom(buffer, ref point);//接收到的数据存储到buffer数组里 并且将发送端IP赋值给 point
+
+                if (receiveFlag == 1)
+                {
+                    receiveCount = 0;
+                    for (int i = 0; i < length; i++)
+                    {
+                        receiveBuffer[receiveCount++] = buffer[i];
+                    }
+                }
+                else if (receiveFlag == 2)
+                {
+                    for (int i = 0; i < length; i++)
+                    {
+                        receiveBuffer[receiveCount++] = buffer[i];
+                    }
+                }
+            }
+
+        }
+
+        private void transParmToWin(GSD_File slv)
+        {
+            windowsRefreshFlag = false;
+
+            textBox_Vendor.Text=slv.vendor;
+            textBox_Model.Text=slv.modle;
+            textBox_Ident.Text=slv.ident.ToString("X4");
+            textBox_SlvAddr.Text = slv.addr.ToString();
+            textBox_CfgLen.Text=slv.cfgLen.ToString();
+            textBox_CfgData.Text="";
+            if (slv.cfgLen > 0)
+            {
+                for(int i=0;i<slv.cfgLen-1;i++)
+                {
+                    textBox_CfgData.Text+=slv.cfgData[i].ToString("X2")+",";
+                }
+                textBox_CfgData.Text+=slv.cfgData[slv.cfgLen-1].ToString("X2");
+            }
+            textBox_Inlen.Text=slv.inLen.ToString();
+            textBox_OutLen.Text=slv.outLen.ToString();
+            textBox_PrmLen.Text = slv.prmLen.ToString();
+            textBox_PrmData.Text="";
+            if(slv.prmLen > 0)
+            {
+                for(int i=0;i<slv.prmLen-1;i++)
+                {
+                    textBox_PrmData.Text+=slv.prmData[i].ToString("X2")+",";
+                }
+                textBox_PrmData.Text+=slv.prmData[slv.prmLen-1].ToString("X2");
+            }
+            windowsRefreshFlag = true;
+        }
+
+        // 读GSD文件夹，填设备列表和gsdFileList
+        private void loadGsdFiles()
+        {
             if (!Directory.Exists("GSD"))
             {
                 Directory.CreateDirectory("GSD");
@@ -362,140 +498,17 @@ namespace IxsaNor
                     }
                 }
             }
-
-            //获取本机网络接口列表
-            NetworkInterface[] networkCards = NetworkInterface.GetAllNetworkInterfaces();
-            int num = 1;//数组计数
-
-            foreach (NetworkInterface n in networkCards)
-            {
-                IPInterfaceProperties ip_Properties = n.GetIPProperties();
-                //IP地址集合
-                UnicastIPAddressInformationCollection ip_Collection = ip_Properties.UnicastAddresses;
-
-                foreach (UnicastIPAddressInformation ip_add in ip_Collection)
-                {
-                    if (ip_add.Address.AddressFamily == AddressFamily.InterNetwork)
-                    {
-                        string ip = ip_add.Address.ToString();
-                        if (ip != "127.0.0.1")
-                        {
-                            comboBox_NetCard.Items.Insert(num++, ip + "(" + n.Name + ")");
-                        }
-
-                    }
-                }
-                comboBox_NetCard.SelectedIndex = 0;
-            }
-
-            sendBuffer[0] = 116;
-            sendBuffer[1] = 106;
-            sendBuffer[2] = 45;
-            sendBuffer[3] = 115;
-            sendBuffer[4] = 97;
-            sendBuffer[5] = 110;
-            sendBuffer[6] = 103;
-            sendBuffer[7] = 101;
-            sendBuffer[8] = 57;
-            sendBuffer[9] = 57;
-            sendBuffer[10] = 57;
-            sendBuffer[11] = 0x11;
-            sendBuffer[12] = 0xff;
-            sendBuffer[13] = 0xff;
-            sendBuffer[14] = 0x11;
-        }
-
-        private void createSendReceiveThread()
-        {
-            t1 = new System.Threading.Thread(new ThreadStart(sendMsg));
-            t1.Start();
-
-            t2 = new System.Threading.Thread(new ThreadStart(receiveMsg));
-            t2.Start();
-
-        }
-
-        //发送线程
-        private void sendMsg()
-        {
-            while (true)
-            {
-                //有数据发送
-                if (sendFlag == 1)
-                {
-                    sendFlag = 0;
-                    EndPoint point1 = new IPEndPoint(IPAddress.Broadcast, SEND_PORT);
-                    udpSocket.SendTo(sendBuffer, sendCount, SocketFlags.None, point1);
-                }
-                Thread.Sleep(1);
-
-            }
-        }
-
-        //接收线程
-        private void receiveMsg()
-        {
-            while (true)
-            {
-                //定义接收端
-                EndPoint point = new IPEndPoint(IPAddress.Any, 0);
-                byte[] buffer = new byte[1024 * 64];//缓冲区
-                int length = udpSocket.ReceiveFrom(buffer, ref point);//接收到的数据存储到buffer数组里 并且将发送端IP赋值给 point
-
-                if (receiveFlag == 1)
-                {
-                    receiveCount = 0;
-                    for (int i = 0; i < length; i++)
-                    {
-                        receiveBuffer[receiveCount++] = buffer[i];
-                    }
-                }
-                else if (receiveFlag == 2)
-                {
-                    for (int i = 0; i < length; i++)
-                    {
-                        receiveBuffer[receiveCount++] = buffer[i];
-                    }
-                }
-            }
-
-        }
-
-        private void transParmToWin(GSD_File slv)
-        {
-            windowsRefreshFlag = false;
-
-            textBox_Vendor.Text=slv.vendor;
-            textBox_Model.Text=slv.modle;
-            textBox_Ident.Text=slv.ident.ToString("X4");
-            textBox_SlvAddr.Text = slv.addr.ToString();
-            textBox_CfgLen.Text=slv.cfgLen.ToString();
-            textBox_CfgData.Text="";
-            if (slv.cfgLen > 0)
-            {
-                for(int i=0;i<slv.cfgLen-1;i++)
-                {
-                    textBox_CfgData.Text+=slv.cfgData[i].ToString("X2")+",";
-                }
-                textBox_CfgData.Text+=slv.cfgData[slv.cfgLen-1].ToString("X2");
-            }
-            textBox_Inlen.Text=slv.inLen.ToString();
-            textBox_OutLen.Text=slv.outLen.ToString();
-            textBox_PrmLen.Text = slv.prmLen.ToString();
-            textBox_PrmData.Text="";
-            if(slv.prmLen > 0)
-            {
-                for(int i=0;i<slv.prmLen-1;i++)
-                {
-                    textBox_PrmData.Text+=slv.prmData[i].ToString("X2")+",";
-                }
-                textBox_PrmData.Text+=slv.prmData[slv.prmLen-1].ToString("X2");
-            }
-            windowsRefreshFlag = true;
         }
 
         private void Button_RefreshGSDClick(object sender, EventArgs e)
         {
+            treeView_GSD.Nodes.Clear();
+            treeView_GSD.Nodes.Add("Node0", "设备列表");
+            foreach (GSD_File gsd in gsdFileList)
+            {
+                gsd.valid = false;
+            }
+            loadGsdFiles();
         }
 
         private void TreeView_SlaveMouseUp(object sender, MouseEventArgs e)

@@ -17,6 +17,12 @@ namespace IxsaNor.Tests
         // Constructs the form as the chooser does, in a folder holding GSD/<n>.gsd for each text.
         static Form Create(string kind, params string[] gsd)
         {
+            return InGsdFolder(() => kind == "PN" ? (Form)new PN_PROFIBUS_M_() : new TCP_PROFIBUS_M_(), gsd);
+        }
+
+        // Runs the job with a fresh current folder holding GSD/<n>.gsd for each text, where the forms read them.
+        static T InGsdFolder<T>(Func<T> job, params string[] gsd)
+        {
             string dir = Path.Combine(Path.GetTempPath(), "profibus-" + Guid.NewGuid());
             Directory.CreateDirectory(Path.Combine(dir, "GSD"));
             for (int i = 0; i < gsd.Length; i++)
@@ -25,7 +31,7 @@ namespace IxsaNor.Tests
             Environment.CurrentDirectory = dir;
             try
             {
-                return kind == "PN" ? (Form)new PN_PROFIBUS_M_() : new TCP_PROFIBUS_M_();
+                return job();
             }
             finally
             {
@@ -84,6 +90,27 @@ namespace IxsaNor.Tests
                     Hex(test.prmData, test.prmLen) + " " + test.inLen + " " + test.outLen);
                 Assert.Equal("ABCD C1-43-01-EE 00-0A-01 2 8", b.ident.ToString("X4") + " " + Hex(b.cfgData, b.cfgLen) + " " +
                     Hex(b.prmData, b.prmLen) + " " + b.inLen + " " + b.outLen);
+            });
+        }
+
+        // A GSD file added after the form opened is listed once, the ones listed before are not doubled, and the
+        // slaves already added stay.
+        [Theory]
+        [InlineData("PN")]
+        [InlineData("TCP")]
+        public void RefreshReadsTheGsdFolderAgain(string kind)
+        {
+            Ui.WithForm(() => Create(kind, TestGsd), form =>
+            {
+                AddSlave(form);
+
+                InGsdFolder(() => Ui.Call(form, "Button_RefreshGSDClick"), TestGsd, TestGsd.Replace("TestModel", "NewModel"));
+
+                TreeView gsd = Ui.Get<TreeView>(form, "treeView_GSD");
+                Assert.Equal(new[] { "设备列表", "TestVendor" }, gsd.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                Assert.Equal(new[] { "NewModel", "TestModel" }, gsd.Nodes[1].Nodes.Cast<TreeNode>().Select(n => n.Text).OrderBy(t => t));
+                Assert.Equal(2, Ui.Get<GSD_File[]>(form, "gsdFileList").Count(f => f.valid));
+                Assert.Equal(new[] { "从站列表", "TestModel" }, Slaves(form).Nodes.Cast<TreeNode>().Select(n => n.Text));
             });
         }
 

@@ -54,6 +54,138 @@ namespace IxsaNor
             //设置可选项
             comboBox_Baud.SelectedIndex = 5;
 
+            loadGsdFiles();
+
+            {
+                int j = 1;
+                NetworkInterface[] fNetworkInterface = NetworkInterface.GetAllNetworkInterfaces();
+                foreach (NetworkInterface f in fNetworkInterface)
+                {
+
+                    IPInterfaceProperties fProperties = f.GetIPProperties();
+                    UnicastIPAddressInformationCollection fCollection = fProperties.UnicastAddresses;
+                    foreach (UnicastIPAddressInformation fUnicastIPAddressInformation in fCollection)
+                    {
+                        if (fUnicastIPAddressInformation.Address.AddressFamily == AddressFamily.InterNetwork)
+                        {
+                            string ipAddress = fUnicastIPAddressInformation.Address.ToString();
+                            if (ipAddress != "127.0.0.1")
+                            {
+                                comboBox_NetCard.Items.Insert(j, ipAddress + "(" + f.Name + ")"); j++;
+                            }
+                        }
+                    }
+                    comboBox_NetCard.SelectedIndex = 0;
+                }
+            }
+
+            //初始化发送缓冲区公共部分
+            sendBuffer[0] = (byte)'t';
+            sendBuffer[1] = (byte)'j';
+            sendBuffer[2] = (byte)'-';
+            sendBuffer[3] = (byte)'s';
+            sendBuffer[4] = (byte)'a';
+            sendBuffer[5] = (byte)'n';
+            sendBuffer[6] = (byte)'g';
+            sendBuffer[7] = (byte)'e';
+            sendBuffer[8] = (byte)'9';
+            sendBuffer[9] = (byte)'9';
+            sendBuffer[10] = (byte)'9';
+            sendBuffer[11] = (byte)8;
+            sendBuffer[12] = (byte)0xff;
+            sendBuffer[13] = (byte)0xff;
+            sendBuffer[14] = (byte)31;
+        }
+
+        //创建发送、接收线程
+        private void createSendReceiveThread()
+        {
+            t1 = new Thread(sendMsg);
+            t1.Start();
+            t2 = new Thread(receiveMsg);
+            t2.Start();
+        }
+
+        private void sendMsg()
+        {
+            while (true)
+            {
+                if (sendFlag == 1)
+                {
+                    sendFlag = 0;
+                    EndPoint peer = new IPEndPoint(IPAddress.Broadcast, SEND_PORT); ;
+                    udpSocket.SendTo(sendBuffer, sendCount, SocketFlags.None, peer);
+                }
+                Thread.Sleep(1);
+            }
+        }
+
+        //接受终端命令
+        private void receiveMsg()
+        {
+            while (true)
+            {
+                EndPoint eps = new IPEndPoint(IPAddress.Any, 0);//曾经坑爹的地方， 接收时使用.Any
+                byte[] recvBuffer = new byte[65536];
+                int msgLen = udpSocket.ReceiveFrom(recvBuffer, ref eps); //接收数据
+                if (receiveFlag == 1)
+                {
+                    receiveCount = 0;
+                    for (int i = 0; i < msgLen; i++)
+                    {
+                        receiveBuffer[receiveCount++] = recvBuffer[i];
+                    }
+                }
+                else if (receiveFlag == 2)
+                {
+                    for (int i = 0; i < msgLen; i++)
+                    {
+                        receiveBuffer[receiveCount++] = recvBuffer[i];
+                    }
+                }
+            }
+        }
+
+        private void transParmToWin(GSD_File slv)
+        {
+            windowsRefreshFlag = false;
+
+            textBox_Vendor.Text = slv.vendor;
+            textBox_Model.Text = slv.modle;
+            textBox_Ident.Text = slv.ident.ToString("X4");
+            textBox_SlvAddr.Text = slv.addr.ToString();
+
+            textBox_CfgLen.Text = slv.cfgLen.ToString();                                       
+            textBox_CfgData.Text = "";
+            if (slv.cfgLen > 0)
+            {
+                for (int i = 0; i < slv.cfgLen - 1; i++)
+                {
+                    textBox_CfgData.Text += slv.cfgData[i].ToString("X2") + ",";
+                }
+                textBox_CfgData.Text += slv.cfgData[slv.cfgLen - 1].ToString("X2");
+            }
+            textBox_Inlen.Text = slv.inLen.ToString();
+            textBox_OutLen.Text = slv.outLen.ToString();
+
+            textBox_PrmLen.Text = slv.prmLen.ToString();
+            textBox_PrmData.Text = "";
+            if (slv.prmLen > 0)
+            {
+                for (int i = 0; i < slv.prmLen - 1; i++)
+                {
+                    textBox_PrmData.Text += slv.prmData[i].ToString("X2") + ",";
+                }
+                textBox_PrmData.Text += slv.prmData[slv.prmLen - 1].ToString("X2");
+            }
+
+            windowsRefreshFlag = true;
+        }
+
+        #region 设备导入和刷新
+        // 读GSD文件夹，填设备列表和gsdFileList
+        private void loadGsdFiles()
+        {
             //初始化XML下拉列表
             if (!Directory.Exists("GSD"))
             {
@@ -295,137 +427,17 @@ namespace IxsaNor
                     }
                 }
             }
-
-            {
-                int j = 1;
-                NetworkInterface[] fNetworkInterface = NetworkInterface.GetAllNetworkInterfaces();
-                foreach (NetworkInterface f in fNetworkInterface)
-                {
-
-                    IPInterfaceProperties fProperties = f.GetIPProperties();
-                    UnicastIPAddressInformationCollection fCollection = fProperties.UnicastAddresses;
-                    foreach (UnicastIPAddressInformation fUnicastIPAddressInformation in fCollection)
-                    {
-                        if (fUnicastIPAddressInformation.Address.AddressFamily == AddressFamily.InterNetwork)
-                        {
-                            string ipAddress = fUnicastIPAddressInformation.Address.ToString();
-                            if (ipAddress != "127.0.0.1")
-                            {
-                                comboBox_NetCard.Items.Insert(j, ipAddress + "(" + f.Name + ")"); j++;
-                            }
-                        }
-                    }
-                    comboBox_NetCard.SelectedIndex = 0;
-                }
-            }
-
-            //初始化发送缓冲区公共部分
-            sendBuffer[0] = (byte)'t';
-            sendBuffer[1] = (byte)'j';
-            sendBuffer[2] = (byte)'-';
-            sendBuffer[3] = (byte)'s';
-            sendBuffer[4] = (byte)'a';
-            sendBuffer[5] = (byte)'n';
-            sendBuffer[6] = (byte)'g';
-            sendBuffer[7] = (byte)'e';
-            sendBuffer[8] = (byte)'9';
-            sendBuffer[9] = (byte)'9';
-            sendBuffer[10] = (byte)'9';
-            sendBuffer[11] = (byte)8;
-            sendBuffer[12] = (byte)0xff;
-            sendBuffer[13] = (byte)0xff;
-            sendBuffer[14] = (byte)31;
         }
 
-        //创建发送、接收线程
-        private void createSendReceiveThread()
-        {
-            t1 = new Thread(sendMsg);
-            t1.Start();
-            t2 = new Thread(receiveMsg);
-            t2.Start();
-        }
-
-        private void sendMsg()
-        {
-            while (true)
-            {
-                if (sendFlag == 1)
-                {
-                    sendFlag = 0;
-                    EndPoint peer = new IPEndPoint(IPAddress.Broadcast, SEND_PORT); ;
-                    udpSocket.SendTo(sendBuffer, sendCount, SocketFlags.None, peer);
-                }
-                Thread.Sleep(1);
-            }
-        }
-
-        //接受终端命令
-        private void receiveMsg()
-        {
-            while (true)
-            {
-                EndPoint eps = new IPEndPoint(IPAddress.Any, 0);//曾经坑爹的地方， 接收时使用.Any
-                byte[] recvBuffer = new byte[65536];
-                int msgLen = udpSocket.ReceiveFrom(recvBuffer, ref eps); //接收数据
-                if (receiveFlag == 1)
-                {
-                    receiveCount = 0;
-                    for (int i = 0; i < msgLen; i++)
-                    {
-                        receiveBuffer[receiveCount++] = recvBuffer[i];
-                    }
-                }
-                else if (receiveFlag == 2)
-                {
-                    for (int i = 0; i < msgLen; i++)
-                    {
-                        receiveBuffer[receiveCount++] = recvBuffer[i];
-                    }
-                }
-            }
-        }
-
-        private void transParmToWin(GSD_File slv)
-        {
-            windowsRefreshFlag = false;
-
-            textBox_Vendor.Text = slv.vendor;
-            textBox_Model.Text = slv.modle;
-            textBox_Ident.Text = slv.ident.ToString("X4");
-            textBox_SlvAddr.Text = slv.addr.ToString();
-
-            textBox_CfgLen.Text = slv.cfgLen.ToString();                                       
-            textBox_CfgData.Text = "";
-            if (slv.cfgLen > 0)
-            {
-                for (int i = 0; i < slv.cfgLen - 1; i++)
-                {
-                    textBox_CfgData.Text += slv.cfgData[i].ToString("X2") + ",";
-                }
-                textBox_CfgData.Text += slv.cfgData[slv.cfgLen - 1].ToString("X2");
-            }
-            textBox_Inlen.Text = slv.inLen.ToString();
-            textBox_OutLen.Text = slv.outLen.ToString();
-
-            textBox_PrmLen.Text = slv.prmLen.ToString();
-            textBox_PrmData.Text = "";
-            if (slv.prmLen > 0)
-            {
-                for (int i = 0; i < slv.prmLen - 1; i++)
-                {
-                    textBox_PrmData.Text += slv.prmData[i].ToString("X2") + ",";
-                }
-                textBox_PrmData.Text += slv.prmData[slv.prmLen - 1].ToString("X2");
-            }
-
-            windowsRefreshFlag = true;
-        }
-
-        #region 设备导入和刷新
         void Button_RefreshGSDClick(object sender, EventArgs e)
         {
-
+            treeView_GSD.Nodes.Clear();
+            treeView_GSD.Nodes.Add("Node0", "设备列表");
+            foreach (GSD_File gsd in gsdFileList)
+            {
+                gsd.valid = false;
+            }
+            loadGsdFiles();
         }
 
         void TreeView_SlaveMouseUp(object sender, MouseEventArgs e)
