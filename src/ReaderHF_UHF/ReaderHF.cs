@@ -78,7 +78,7 @@ namespace IxsaNor
                     MessageBox.Show("输入的内容无法转换为 byte 类型，请输入有效的整数值。");
                     return;
                 }
-                if ((blockNow + cmdType - 0x50) * blocksize > 128 || blockNow == 0)
+                if ((blockNow + (cmdType - 0x50) / 2) * blocksize > 128 || blockNow == 0)
                 {
                     MessageBox.Show("输入块数量不对，请检查地址数量之和是否小于128字节");
                     return;

@@ -90,7 +90,8 @@ namespace IxsaNor
             catch (Exception) { }
 
             string[] address = comboBox_NetCard.Text.Trim().Split('(');
-            IPAddress ipAddr = IPAddress.Parse(address[0]);
+            IPAddress ipAddr;
+            if (!IPAddress.TryParse(address[0], out ipAddr)) return;
 
             try
             {
@@ -207,6 +208,10 @@ namespace IxsaNor
                                 /* 匿名函数 */
                                 HFinvoker = delegate
                                 {
+                                    textBox_Log.AppendText(timestamp);
+                                    textBox_Log.SelectionStart = textBox_Log.Text.Length;
+                                    textBox_Log.SelectionLength = 0;
+                                    textBox_Log.ScrollToCaret();
                                 };
                             }
 
@@ -467,6 +472,8 @@ namespace IxsaNor
                 {
                     label39.Text = "快捷模式";
                     comboBox_UHF_RegularType.Enabled = true;
+                    comboBox_quickRF.DropDownStyle = ComboBoxStyle.DropDownList;
+                    comboBox_quickRF.Enabled = true;
                 }
                 groupBox4.Enabled = false;
                 groupBox6.Enabled = false;

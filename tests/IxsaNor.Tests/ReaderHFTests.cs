@@ -104,11 +104,14 @@ namespace IxsaNor.Tests
             });
         }
 
+        // Picking the card list's prompt item in between only closes the socket; picking the card again reopens it.
         [Fact]
         public void SearchListsTheReaderOfTheChosenFamily()
         {
             WithForm(2, form =>
             {
+                Ui.PickTestCard(form, "comboBox_NetCard");
+                Box(form, "comboBox_NetCard").SelectedIndex = 0;
                 Ui.PickTestCard(form, "comboBox_NetCard");
                 Click(form, "comboBox_IPDropDown");
 
@@ -252,21 +255,22 @@ namespace IxsaNor.Tests
             });
         }
 
+        // Auto read from block 20: the cache at 20 holds its 2 blocks (the range check counts blocks, not registers).
         [Fact]
         public void HfAutoReadFillsTheCache()
         {
             WithReader(0, form =>
             {
                 Reader.Registers[0x2721] = 4;
-                Reader.Registers[5] = 0x5A5A;
-                Put(form, "textBox_periodAutoHF", "100", "textBox_addAuto", "2", "textBox_blockNumAuto", "1");
+                Reader.Registers[41] = 0x5A5A;
+                Put(form, "textBox_periodAutoHF", "100", "textBox_addAuto", "20", "textBox_blockNumAuto", "2");
                 Box(form, "comboBox_cardType").SelectedIndex = 0;
                 Box(form, "comboBox_dataType").SelectedIndex = 1;
                 Click(form, "Button_autoSetClick");
 
                 Click(form, "Button_HF_ReadCacheClick");
 
-                Assert.Equal(string.Format("{0:X2} {1:X2} 5A 5A ", Reader.Registers[4] >> 8, Reader.Registers[4] & 0xFF), C(form, "textBox_cardData").Text);
+                Assert.Equal("50 51 5A 5A 54 55 56 57 ", C(form, "textBox_cardData").Text);
                 Click(form, "Button_autoSetClick");
                 Assert.Equal(0, Reader.Registers[0x2723]);
             });
@@ -336,6 +340,7 @@ namespace IxsaNor.Tests
             });
         }
 
+        // Read all on UHF 大功率 shows the region in comboBox_quickRF, fixed; back on UHF its quick modes are choosable.
         [Fact]
         public void HighPowerUhfReadAllShowsRegionAndAutoReadRange()
         {
@@ -349,6 +354,10 @@ namespace IxsaNor.Tests
                 Assert.False(C(form, "comboBox_quickRF").Enabled);
                 Assert.Equal("2", C(form, "textBox_uhf_auto_add").Text);
                 Assert.Equal("8", C(form, "textBox_uhf_auto_len").Text);
+
+                Box(form, "comboBox_RF_TYPE").SelectedIndex = 1;
+                Assert.True(C(form, "comboBox_quickRF").Enabled);
+                Assert.Equal(ComboBoxStyle.DropDownList, Box(form, "comboBox_quickRF").DropDownStyle);
             });
         }
 
@@ -460,6 +469,7 @@ namespace IxsaNor.Tests
         [InlineData(1, "comboBox_AutoType", -1, "Button_UHF_autosetClick", "请先选择一个超高频自动读卡模式")]
         [InlineData(0, "comboBox_BaudCfg", -1, "Button_BudCfgClick", "请先选中一个波特率")]
         [InlineData(0, "textBox_addAuto", "32", "Button_HF_ReadCacheClick", "请输入自动读地址，范围0-63")]
+        [InlineData(0, "textBox_Mac", "80:01:01:02:03:0G", "Button_MacCfgClick", "请以 80:01:01:02:03:04 形式输入mac地址")]
         public void OutOfRangeChoicesAreRejectedBeforeSending(int rfType, string control, object value, string handler, string message)
         {
             WithForm(rfType, form =>
@@ -470,6 +480,27 @@ namespace IxsaNor.Tests
                     Put(form, control, (string)value);
 
                 Assert.Equal(new[] { message }, Ui.Modal(() => Ui.Call(form, handler)));
+            });
+        }
+
+        // Over the serial port a continuous read only sends; its reply comes by DataReceived and goes to the log.
+        [Fact]
+        public void SerialContinuousReadRepliesGoToTheLog()
+        {
+            WithForm(0, form =>
+            {
+                var device = new SerialDevice(form, frame => Ui.Hex("01 03 04 DE AD BE EF 61 D6"));
+                Put(form, "textBox_add", "0", "textBox_bnum", "1", "textBox_ContinuePeriod", "60000");
+                Do(() => Check(form, "checkBox_Con_Read").Checked = true);
+                Do(() => Ui.Call(form, "Timer_Tick"));
+                Do(() => Check(form, "checkBox_Con_Read").Checked = false);
+
+                Assert.Equal(Ui.Hex("01 03 00 00 00 02 C4 0B"), device.Frames.Single());
+                Assert.True(SpinWait.SpinUntil(() =>
+                {
+                    Application.DoEvents();
+                    return C(form, "textBox_Log").Text.Contains("Recv 01 03 04 DE AD BE EF 61 D6");
+                }, 2000));
             });
         }
 

@@ -305,6 +305,7 @@ namespace IxsaNor
                     if (!Regex.IsMatch(macAdd, pattern))
                     {
                         MessageBox.Show("请以 80:01:01:02:03:04 形式输入mac地址");
+                        return;
                     }
                     // 移除冒号和连字符
                     macAdd = Regex.Replace(macAdd, "[:-]", "");
