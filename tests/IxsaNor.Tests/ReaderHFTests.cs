@@ -452,9 +452,9 @@ namespace IxsaNor.Tests
         [InlineData(1, "01 03 27 10", "00 11 00 05 00 00 00 00", "00 05 00 00 00 06 01 03 27 10 00 11")]
         public void ModbusFramesRtuWithCrcTcpWithMbap(byte bdType, string head, string data, string frame)
         {
-            byte[] h = head.Split(' ').Select(x => Convert.ToByte(x, 16)).ToArray();
+            byte[] h = Ui.Hex(head);
             byte[] buf = new byte[300];
-            byte[] d = data.Split(' ').Select(x => Convert.ToByte(x, 16)).ToArray();
+            byte[] d = Ui.Hex(data);
             d.CopyTo(buf, 0);
             object form = FormatterServices.GetUninitializedObject(typeof(ReaderHF));
 
