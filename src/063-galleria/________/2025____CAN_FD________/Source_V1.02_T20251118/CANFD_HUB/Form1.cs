@@ -710,6 +710,20 @@ namespace IxsaNor
                 MessageBox.Show("请打开串口！","Error");
                 return;
             }
+            List<TextBox> baudBoxes = new List<TextBox> { textBox_Baud1, textBox_Baud2, textBox_Baud3, textBox_Baud4, textBox_Baud5, textBox_Baud6 };
+            if (comboBox_Device.SelectedIndex == 1)
+            {
+                baudBoxes.AddRange(new TextBox[] { textBox_DataBaud1, textBox_DataBaud2, textBox_DataBaud3, textBox_DataBaud4, textBox_DataBaud5, textBox_DataBaud6 });
+            }
+            foreach (TextBox tb in baudBoxes)
+            {
+                UInt32 baudValue;
+                if (!UInt32.TryParse(tb.Text, out baudValue))
+                {
+                    MessageBox.Show("波特率输入有误，请输入数字！", "Error");
+                    return;
+                }
+            }
             index = 0;
             sendBuffer[index++] = 0x01;sendBuffer[index++] = 0x10;sendBuffer[index++] = 0x00;sendBuffer[index++] = 0x00;
             sendBuffer[index++] = 0x00;sendBuffer[index++] = 0x58;sendBuffer[index++] = 0xB0;sendBuffer[index++] = 0x00;
