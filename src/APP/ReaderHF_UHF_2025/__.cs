@@ -571,7 +571,7 @@ namespace IxsaNor
                         BinaryReader m_bReader;
 
                         BinFileName = openFileDialog_NewBin.FileName;
-                        FileStream fstream = new FileStream(BinFileName, FileMode.Open);
+                        FileStream fstream = new FileStream(BinFileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
 
                         m_bReader = new BinaryReader(fstream);
                         m_TargetLen = m_bReader.BaseStream.Length;
@@ -749,7 +749,7 @@ namespace IxsaNor
 
 
                 BinFileName = openFileDialog_NewBin.FileName;
-                FileStream fstream = new FileStream(BinFileName, FileMode.Open);
+                FileStream fstream = new FileStream(BinFileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
 
                 m_bReader = new BinaryReader(fstream);
                 m_TargetLen = m_bReader.BaseStream.Length;
