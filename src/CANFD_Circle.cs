@@ -211,8 +211,8 @@ namespace IxsaNor
 				return;
 			}
 			if(comboBox_Device.Text.Trim()=="SG-CanCircle"){
-				UInt32 baud=Convert.ToUInt32(textBox_Baud.Text.Trim());
-				if(baud<5000 || baud>1000000){
+				UInt32 baud;
+				if(!UInt32.TryParse(textBox_Baud.Text.Trim(),out baud) || baud<5000 || baud>1000000){
 					MessageBox.Show("波特率范围5000-1000000bps","Error");
 					textBox_Baud.Text="20000";
 					return;
@@ -250,14 +250,14 @@ namespace IxsaNor
 				}
 				MessageBox.Show("波特率配置成功！","SUCCESS");
 			}else if(comboBox_Device.Text.Trim()=="SG-CanFdCircle"){
-				UInt32 baud=Convert.ToUInt32(textBox_Baud.Text.Trim());
-				if(baud<5000 || baud>1000000){
+				UInt32 baud;
+				if(!UInt32.TryParse(textBox_Baud.Text.Trim(),out baud) || baud<5000 || baud>1000000){
 					MessageBox.Show("波特率范围5000-1000000bps","Error");
 					textBox_Baud.Text="20000";
 					return;
 				}
-				UInt32 databaud=Convert.ToUInt32(textBox_DataBaud.Text.Trim());
-				if(databaud<5000 || databaud>5000000){
+				UInt32 databaud;
+				if(!UInt32.TryParse(textBox_DataBaud.Text.Trim(),out databaud) || databaud<5000 || databaud>5000000){
 					MessageBox.Show("波特率范围5000-5000000bps","Error");
 					textBox_DataBaud.Text="20000";
 					return;
