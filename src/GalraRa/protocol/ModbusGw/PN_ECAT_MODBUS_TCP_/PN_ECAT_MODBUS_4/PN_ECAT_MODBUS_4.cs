@@ -964,7 +964,11 @@ namespace IxsaNor
             switch (chan)
             {
                 case 1:
-                    motorCfg_num = Convert.ToInt32(textBox_CmdNum_1.Text.ToString().Trim());
+                    if (!int.TryParse(textBox_CmdNum_1.Text.ToString().Trim(), out motorCfg_num) || motorCfg_num < 0)
+                    {
+                        motorCfg_num = dataGridView_CmdList_1.RowCount;
+                        textBox_CmdNum_1.Text = motorCfg_num.ToString();
+                    }
                     if (motorCfg_num > 64)
                     {
                         textBox_CmdNum_1.Text = "64";
@@ -974,7 +978,11 @@ namespace IxsaNor
                     motorCfg_old = dataGridView_CmdList_1.RowCount;
                     break;
                 case 2:
-                    motorCfg_num = Convert.ToInt32(textBox_CmdNum_2.Text.ToString().Trim());
+                    if (!int.TryParse(textBox_CmdNum_2.Text.ToString().Trim(), out motorCfg_num) || motorCfg_num < 0)
+                    {
+                        motorCfg_num = dataGridView_CmdList_2.RowCount;
+                        textBox_CmdNum_2.Text = motorCfg_num.ToString();
+                    }
                     if (motorCfg_num > 64)
                     {
                         textBox_CmdNum_2.Text = "64";
@@ -984,7 +992,11 @@ namespace IxsaNor
                     motorCfg_old = dataGridView_CmdList_2.RowCount;
                     break;
                 case 3:
-                    motorCfg_num = Convert.ToInt32(textBox_CmdNum_3.Text.ToString().Trim());
+                    if (!int.TryParse(textBox_CmdNum_3.Text.ToString().Trim(), out motorCfg_num) || motorCfg_num < 0)
+                    {
+                        motorCfg_num = dataGridView_CmdList_3.RowCount;
+                        textBox_CmdNum_3.Text = motorCfg_num.ToString();
+                    }
                     if (motorCfg_num > 64)
                     {
                         textBox_CmdNum_3.Text = "64";
@@ -994,7 +1006,11 @@ namespace IxsaNor
                     motorCfg_old = dataGridView_CmdList_3.RowCount;
                     break;
                 case 4:
-                    motorCfg_num = Convert.ToInt32(textBox_CmdNum_4.Text.ToString().Trim());
+                    if (!int.TryParse(textBox_CmdNum_4.Text.ToString().Trim(), out motorCfg_num) || motorCfg_num < 0)
+                    {
+                        motorCfg_num = dataGridView_CmdList_4.RowCount;
+                        textBox_CmdNum_4.Text = motorCfg_num.ToString();
+                    }
                     if (motorCfg_num > 64)
                     {
                         textBox_CmdNum_4.Text = "64";
