@@ -225,9 +225,17 @@ namespace IxsaNor
             cfg.baud = Convert.ToUInt32(comboBox_Baud_1.Text);
             cfg.parity = Convert.ToByte(comboBox_ParityBit_1.SelectedIndex);
             cfg.stop = Convert.ToByte(comboBox_StopBit_1.Text);
-            cfg.cycleMs = Convert.ToUInt16(textBox_CycleMs_1.Text);
-            cfg.inLen = Convert.ToUInt16(textBox_InBye_1.Text);
-            cfg.outLen = Convert.ToUInt16(textBox_OutByte_1.Text);
+            try
+            {
+                cfg.cycleMs = Convert.ToUInt16(textBox_CycleMs_1.Text);
+                cfg.inLen = Convert.ToUInt16(textBox_InBye_1.Text);
+                cfg.outLen = Convert.ToUInt16(textBox_OutByte_1.Text);
+            }
+            catch
+            {
+                MessageBox.Show("参数格式错误，请输入正确数值！", "Error");
+                return;
+            }
 
             int len = 0;
             sendBuffer[len++] = 0x01; // id
