@@ -45,7 +45,7 @@ namespace IxsaNor.Tests
             Assert.Equal("1600 RPDO True 1601 1601 RPDO False 1600 1A00 TPDO True ", string.Join(" ", dev.pdoList.Select(p => p.index.ToString("X4") + " " + p.type + " " + p.fix + " " + string.Join(",", p.excludeList.Select(x => x.ToString("X4"))))));
             Assert.Equal("MBoxOut 1000 26|MBoxIn 1080 22|Outputs 1100 64|Inputs 1180 20", string.Join("|", dev.smList.Select(s => s.name + " " + s.Addr.ToString("X") + " " + s.Flag.ToString("X"))));
             ECAT_ESI_START_SDO init = dev.esiStartList.Single();
-            Assert.Equal("PS 8000 1 A00 Setting", string.Join(" ", init.status, init.index.ToString("X"), init.subIndex, init.data.ToString("X"), init.desc));
+            Assert.Equal("PS 8000 1 A Setting", string.Join(" ", init.status, init.index.ToString("X"), init.subIndex, init.data.ToString("X"), init.desc));
         }
 
         [Fact]
@@ -129,7 +129,7 @@ namespace IxsaNor.Tests
                 "7 PS 16#1A00:00 16#00000000 8 Disable PDO mapping", "8 PS 16#1A00:01 16#60000108 32 Map object in 6000:01",
                 "9 PS 16#1A00:00 16#00000001 8 Enable PDO mapping", "10 PS 16#1C12:01 16#00001601 16 Assign PDO 1601",
                 "11 PS 16#1C12:00 16#00000001 8 Enable PDO assignment", "12 PS 16#1C13:01 16#00001A00 16 Assign PDO 1A00",
-                "13 PS 16#1C13:00 16#00000001 8 Enable PDO assignment", "14 PS 16#8000:01 16#00000A00 16 Setting",
+                "13 PS 16#1C13:00 16#00000001 8 Enable PDO assignment", "14 PS 16#8000:01 16#0000000A 16 Setting",
             }, Rows(grid));
         }
 

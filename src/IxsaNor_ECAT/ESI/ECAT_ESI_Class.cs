@@ -198,6 +198,18 @@ namespace IxsaNor
             }
             return true;
         }
+
+        private static uint getUintFromHexBinary(string str)
+        {
+            str = str.Trim();
+            uint ret = 0;
+            int count = Math.Min(str.Length / 2, 4);
+            for (int i = 0; i < count; i++)
+            {
+                ret |= (uint)Convert.ToByte(str.Substring(i * 2, 2), 16) << (8 * i);
+            }
+            return ret;
+        }
         ///////////////////////////////////////////
         // ESI设备类转换为SOEM结构体
         public static ECAT_SOEM_Device transEsiClassToSoemStruct(ECAT_ESI_Device esiDev)
@@ -690,7 +702,7 @@ namespace IxsaNor
                             esiStartSdo.status = initNode.SelectSingleNode("Transition").InnerText;
                             esiStartSdo.index = getUshortFromStr(initNode.SelectSingleNode("Index").InnerText);
                             esiStartSdo.subIndex = getByteFromStr(initNode.SelectSingleNode("SubIndex").InnerText);
-                            esiStartSdo.data = Convert.ToUInt32(initNode.SelectSingleNode("Data").InnerText, 16);
+                            esiStartSdo.data = getUintFromHexBinary(initNode.SelectSingleNode("Data").InnerText);
                             esiStartSdo.bitLen = 0x08;
                             foreach (ECAT_ESI_OBJ objDef in esiDev.esiObjList)
                             {
