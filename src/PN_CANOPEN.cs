@@ -578,8 +578,19 @@ namespace IxsaNor
             if(node == null)
             {
                 //返回的是一个字符串
+                if (treeView_Slave.Nodes.Count > 20)
+                {
+                    MessageBox.Show("从站数量已达上限(20)", "ERROR");
+                    return;
+                }
                 string id = Microsoft.VisualBasic.Interaction.InputBox("CANOPEN从站地址(1-127)", "添加CANOPEN从站", "1", -1, -1);
                 if (id == "") return;
+                byte idValue;
+                if (!byte.TryParse(id, out idValue))
+                {
+                    MessageBox.Show("从站ID错误", "ERROR");
+                    return;
+                }
                 // 检查判断重复地址
                 foreach(TreeNode node1 in treeView_Slave.Nodes)
                 {
@@ -606,6 +617,12 @@ namespace IxsaNor
             {
                 string id = Microsoft.VisualBasic.Interaction.InputBox("CANOPEN从站地址(1-127)", "修改CANOPEN从站地址", "1", -1, -1);
                 if (id == "") return;
+                byte idValue;
+                if (!byte.TryParse(id, out idValue))
+                {
+                    MessageBox.Show("从站ID错误", "ERROR");
+                    return;
+                }
                 node.Text = id;
             }
         }
@@ -683,6 +700,8 @@ namespace IxsaNor
             switch (nowTreeNodeType)
             {
                 case 16:
+                    try
+                    {
                     GwStruct gw = new GwStruct();
                     int iii = 0;
                     gw.baud = Convert.ToUInt32(dataGridView_Master.Rows[iii++].Cells[1].Value.ToString());
@@ -721,6 +740,9 @@ namespace IxsaNor
                     if(dataGridView_Master.Rows[iii++].Cells[1].Value.ToString() == "输出0") gw.dnSdoOffMode = 0x00;
                     else gw.dnSdoOffMode = 0x01;
                     nowTreeNode.Tag = gw;
+                    }
+                    catch (FormatException) { MessageBox.Show("参数输入错误", "ERROR"); }
+                    catch (OverflowException) { MessageBox.Show("参数输入错误", "ERROR"); }
                     break;
 
                 case 33:
