@@ -36,6 +36,7 @@ namespace IxsaNor
         public int sendCount;
         public int receiveFlag;
         public int receiveCount;
+        private readonly object recvLock = new object();
         private bool netCardSelectFirst = true; //用于标识net网卡下拉第一次启动
 
         public TCP232_110()
@@ -115,16 +116,19 @@ namespace IxsaNor
                 EndPoint udpRecvEp = new IPEndPoint(IPAddress.Any, 0);
                 byte[] buffer = new byte[65536];
                 int udpRecvLen = udpSocket.ReceiveFrom(buffer, ref udpRecvEp);
-                if (receiveFlag == 1)
+                lock (recvLock)
                 {
-                    receiveCount = 0;
-                    for (int i = 0; i < udpRecvLen; i++)
-                        receiveBuffer[receiveCount++] = buffer[i];
-                }
-                else if (receiveFlag == 2)
-                {
-                    for (int i = 0; i < udpRecvLen; i++)
-                        receiveBuffer[receiveCount++] = buffer[i];
+                    if (receiveFlag == 1)
+                    {
+                        receiveCount = 0;
+                        for (int i = 0; i < udpRecvLen; i++)
+                            receiveBuffer[receiveCount++] = buffer[i];
+                    }
+                    else if (receiveFlag == 2)
+                    {
+                        for (int i = 0; i < udpRecvLen; i++)
+                            receiveBuffer[receiveCount++] = buffer[i];
+                    }
                 }
             }
         }
@@ -264,11 +268,10 @@ namespace IxsaNor
             sendBuffer[13] = 1;
             sendCount = 14;
             sendFlag = 1;
-            receiveCount = 0;
-            receiveFlag = 2;
+            lock (recvLock) { receiveCount = 0; receiveFlag = 2; }
             MyTool.delay_ms(1000);
             sendFlag = 0;
-            receiveFlag = 0;
+            lock (recvLock) { receiveFlag = 0; }
 
             int devCount = receiveCount / 33;   //每个设备33byte
             listBox_TCP232_110.Items.Clear();
@@ -329,11 +332,10 @@ namespace IxsaNor
                     sendBuffer[19] = (byte)MyTool.HexStringToUint(ss[5]);
                     sendCount = 20;
                     sendFlag = 1;
-                    receiveCount = 0;
-                    receiveFlag = 1;
+                    lock (recvLock) { receiveCount = 0; receiveFlag = 1; }
                     MyTool.delay_ms(1000);
                     sendFlag = 0;
-                    receiveFlag = 0;
+                    lock (recvLock) { receiveFlag = 0; }
                     if (receiveCount > 0 && receiveBuffer[1] == sendBuffer[14] && receiveBuffer[2] == sendBuffer[15] && receiveBuffer[3] == sendBuffer[16] &&
                         receiveBuffer[4] == sendBuffer[17] && receiveBuffer[5] == sendBuffer[18] && receiveBuffer[6] == sendBuffer[19])
                     {
@@ -377,11 +379,10 @@ namespace IxsaNor
                     sendBuffer[12] = (byte)(sendCount - 13);
 
                     sendFlag = 1;
-                    receiveCount = 0;
-                    receiveFlag = 1;
+                    lock (recvLock) { receiveCount = 0; receiveFlag = 1; }
                     MyTool.delay_ms(1000);
                     sendFlag = 0;
-                    receiveFlag = 0;
+                    lock (recvLock) { receiveFlag = 0; }
                     if (receiveCount > 0 && receiveBuffer[1] == sendBuffer[14] && receiveBuffer[2] == sendBuffer[15] && receiveBuffer[3] == sendBuffer[16] &&
                         receiveBuffer[4] == sendBuffer[17] && receiveBuffer[5] == sendBuffer[18] && receiveBuffer[6] == sendBuffer[19])
                     {
@@ -420,11 +421,10 @@ namespace IxsaNor
                     sendBuffer[19] = (byte)MyTool.HexStringToUint(ss[5]);
                     sendCount = 20;
                     sendFlag = 1;
-                    receiveCount = 0;
-                    receiveFlag = 1;
+                    lock (recvLock) { receiveCount = 0; receiveFlag = 1; }
                     MyTool.delay_ms(1000);
                     sendFlag = 0;
-                    receiveFlag = 0;
+                    lock (recvLock) { receiveFlag = 0; }
                     if (receiveCount > 0 && receiveBuffer[1] == sendBuffer[14] && receiveBuffer[2] == sendBuffer[15] && receiveBuffer[3] == sendBuffer[16] &&
                         receiveBuffer[4] == sendBuffer[17] && receiveBuffer[5] == sendBuffer[18] && receiveBuffer[6] == sendBuffer[19])
                     {
@@ -463,11 +463,10 @@ namespace IxsaNor
                     sendBuffer[19] = (byte)MyTool.HexStringToUint(ss[5]);
                     sendCount = 20;
                     sendFlag = 1;
-                    receiveCount = 0;
-                    receiveFlag = 1;
+                    lock (recvLock) { receiveCount = 0; receiveFlag = 1; }
                     MyTool.delay_ms(1000);
                     sendFlag = 0;
-                    receiveFlag = 0;
+                    lock (recvLock) { receiveFlag = 0; }
                     if (receiveCount > 0 && receiveBuffer[1] == sendBuffer[14] && receiveBuffer[2] == sendBuffer[15] && receiveBuffer[3] == sendBuffer[16] &&
                         receiveBuffer[4] == sendBuffer[17] && receiveBuffer[5] == sendBuffer[18] && receiveBuffer[6] == sendBuffer[19])
                     {
@@ -826,8 +825,7 @@ namespace IxsaNor
                             {
                                 sendCount = 280;
                                 sendFlag = 1;
-                                receiveCount = 0;
-                                receiveFlag = 1;
+                                lock (recvLock) { receiveCount = 0; receiveFlag = 1; }
                                 uint timeOut=0;
                                 while (receiveCount < 11)
                                 {
@@ -837,7 +835,7 @@ namespace IxsaNor
                                         break;
                                 }
                                 sendFlag = 0;
-                                receiveFlag = 0;
+                                lock (recvLock) { receiveFlag = 0; }
                                 if (receiveCount == 11 && receiveBuffer[1] == sendBuffer[14] && receiveBuffer[2] == sendBuffer[15] && receiveBuffer[3] == sendBuffer[16] &&
                                     receiveBuffer[4] == sendBuffer[17] && receiveBuffer[5] == sendBuffer[18] && receiveBuffer[6] == sendBuffer[19])
                                 {
