@@ -441,7 +441,7 @@ namespace IxsaNor
                 case MOD_REG_ADD.UHF_RD_SECTOR://UHF常规读卡
                     if (comboBox_RF_TYPE.SelectedIndex == 1)//EU
                     {
-                        dlen = Convert.ToUInt16(comboBox_UHF_RegularType.SelectedIndex);
+                        dlen = unchecked((ushort)comboBox_UHF_RegularType.SelectedIndex);
                         if (dlen>2)
                         {
                             MessageBox.Show("请先选择一个常规读卡类型");
@@ -464,8 +464,16 @@ namespace IxsaNor
                     }
                     else if(comboBox_RF_TYPE.SelectedIndex == 2)//NA
                     {
-                        sendBuffer[len++] = Convert.ToByte(textBox_uhf_auto_add.Text);
-                        sendBuffer[len++] = Convert.ToByte(textBox_uhf_auto_len.Text);
+                        if (byte.TryParse(textBox_uhf_auto_add.Text, out sendBuffer[len++]) != true)
+                        {
+                            MessageBox.Show("输入的内容无法转换为 byte 类型");
+                            return;
+                        }
+                        if (byte.TryParse(textBox_uhf_auto_len.Text, out sendBuffer[len++]) != true)
+                        {
+                            MessageBox.Show("输入的内容无法转换为 byte 类型");
+                            return;
+                        }
                         if (sendBuffer[len-1] + sendBuffer[len - 2] > 32)
                         {
                             MessageBox.Show("超出读写器可读写范围32字");
