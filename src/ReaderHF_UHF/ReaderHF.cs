@@ -644,13 +644,13 @@ namespace IxsaNor
             else if (cmdType == 0x0c0)
             {
                 tx = "";
-                for (i = 0; i < r1; i++)
+                for (i = 0; i < r1 / 2 * 2; i++)
                 {
                     tx = tx + string.Format("{0:X2} ", buffer[loopCount++]);
                 }
                 textBox_EPC.Text = tx;
                 tx = "";
-                for (i = 0; i < r2; i++)
+                for (i = 0; i < r2 / 2 * 2; i++)
                 {
                     tx = tx + string.Format("{0:X2} ", buffer[loopCount++]);
                 }
@@ -659,13 +659,13 @@ namespace IxsaNor
             else  if (cmdType == 0x0d0)
             {
                 tx = "";
-                for (i = 0; i < r1; i++)
+                for (i = 0; i < r1 / 2 * 2; i++)
                 {
                     tx = tx + string.Format("{0:X2} ", buffer[loopCount++]);
                 }
                 textBox_EPC.Text = tx;
                 tx = "";
-                for (i = 0; i < r2; i++)
+                for (i = 0; i < r2 / 2 * 2; i++)
                 {
                     tx = tx + string.Format("{0:X2} ", buffer[loopCount++]);
                 }
@@ -690,8 +690,9 @@ namespace IxsaNor
                         if (receivedBytes > 0)
                         {
                             // 直接处理接收到的数据
-                            System.Array.Copy(buffer, receiveBuffer, receivedBytes);
-                            receiveCount = receivedBytes;
+                            int offset = (resplen != 0 && receiveCount + receivedBytes <= receiveBuffer.Length) ? receiveCount : 0;
+                            System.Array.Copy(buffer, 0, receiveBuffer, offset, receivedBytes);
+                            receiveCount = offset + receivedBytes;
                             if(resplen == 0)
                             {
                                 byte[] receivedData = new byte[receivedBytes];
