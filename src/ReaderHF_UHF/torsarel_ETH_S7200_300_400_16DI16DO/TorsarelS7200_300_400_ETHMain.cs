@@ -1656,7 +1656,15 @@ namespace IxsaNor
 				return;
 			}
 			
-            sendCount=loadWinFormToBuffer(0x18);
+			try
+			{
+				sendCount=loadWinFormToBuffer(0x18);
+			}
+			catch(Exception)
+			{
+				MessageBox.Show("参数格式错误","ERROR");
+				return;
+			}
 
 			for(i=0;i<4;i++)
 			{
