@@ -149,6 +149,8 @@ namespace IxsaNor
 
         private void receiveMsg()
         {
+            try
+            {
             while (true)
             {
                 EndPoint recEp = new IPEndPoint(IPAddress.Any, 0);
@@ -173,6 +175,11 @@ namespace IxsaNor
                     }
                 }
                 
+            }
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine("接收线程出现异常: " + ex.Message);
             }
         }
 
@@ -604,6 +611,7 @@ namespace IxsaNor
             else
             {
                 SendReadCfgRecvProcess(0, 10017);//获取块大小
+                blockmax = (byte)(blocksize == 8 ? 15 : (blocksize == 4 ? 31 : 0));
             }
 
             if (!byte.TryParse(textBox_add.Text, out addr))
@@ -638,6 +646,7 @@ namespace IxsaNor
             else
             {
                 SendReadCfgRecvProcess(0, 10017);//获取块大小
+                blockmax = (byte)(blocksize == 8 ? 15 : (blocksize == 4 ? 31 : 0));
             }
 
             if (!byte.TryParse(textBox_add.Text, out addr))
