@@ -58,6 +58,10 @@ namespace IxsaNor
                 {
                     value = value * 16 + (ulong)(chs[index] - 'A') + 10;
                 }
+                else if (chs[index] >= 'a' && chs[index] <= 'f')
+                {
+                    value = value * 16 + (ulong)(chs[index] - 'a') + 10;
+                }
             }
             return value;
         }
