@@ -186,8 +186,9 @@ namespace IxsaNor
                     receiveCount = 0;
                     for (int i = 0; i < count; i++)
                     {
-                        receiveBuffer[receiveCount++] = readBuf[i];
+                        receiveBuffer[i] = readBuf[i];
                     }
+                    Thread.VolatileWrite(ref receiveCount, count);
                 }
                 else if (receiveFlag == 2)
                 {
@@ -515,8 +516,19 @@ namespace IxsaNor
             if (selectNode == null)//没有选中的节点时
             {
                 //从站ID，结构体 Tag
+                if (treeView_Slave.Nodes.Count > 20)
+                {
+                    MessageBox.Show("从站数量已达上限(20)", "ERROR");
+                    return;
+                }
                 String str = Microsoft.VisualBasic.Interaction.InputBox("CANOPEN从站地址(1-127)", "添加CANOPEN从站", "1", -1, -1);
                 if (str == "") return;
+                byte slvId;
+                if (!byte.TryParse(str, out slvId))
+                {
+                    MessageBox.Show("从站ID错误", "ERROR");
+                    return;
+                }
 
                 foreach (TreeNode node in treeView_Slave.Nodes)
                 {
@@ -541,6 +553,12 @@ namespace IxsaNor
                 //从站ID，结构体 Tag
                 String str = Microsoft.VisualBasic.Interaction.InputBox("CANOPEN从站地址(1-127)", "修改CANOPEN从站地址", "1", -1, -1);
                 if (str == "") return;
+                byte slvId;
+                if (!byte.TryParse(str, out slvId))
+                {
+                    MessageBox.Show("从站ID错误", "ERROR");
+                    return;
+                }
                 selectNode.Text = str;
             }
         }
@@ -623,6 +641,7 @@ namespace IxsaNor
             switch (nowTreeNodeType)
             {
                 case (byte)TREE_NODE_TYPE_.TREE_NODE_TYPE_GW:
+                    try
                     {
                         GwStruct gw = new GwStruct();
                         gw.tcpnet.tcp_addr = new byte[4];
@@ -695,6 +714,14 @@ namespace IxsaNor
                             gw.dnSdoOffMode = 1;
 
                         nowTreeNode.Tag = gw;
+                    }
+                    catch (FormatException)
+                    {
+                        MessageBox.Show("参数格式错误", "ERROR");
+                    }
+                    catch (OverflowException)
+                    {
+                        MessageBox.Show("参数超出范围", "ERROR");
                     }
                     break;
 
