@@ -603,7 +603,11 @@ namespace IxsaNor
             {
                 return;
             }
-            ((GSD_File)treeView_Slave.SelectedNode.Tag).addr = Convert.ToByte(textBox_SlvAddr.Text);
+            byte addr;
+            if (byte.TryParse(textBox_SlvAddr.Text, out addr))
+            {
+                ((GSD_File)treeView_Slave.SelectedNode.Tag).addr = addr;
+            }
         }
 
         private void TextBox_CfgDataLeave(object sender, EventArgs e)
@@ -636,6 +640,8 @@ namespace IxsaNor
             string[] buf=textBox_CfgData.Text.Split(',');
             textBox_CfgLen.Text=buf.Length.ToString();
              ((GSD_File)treeView_Slave.SelectedNode.Tag).cfgLen = Convert.ToByte(buf.Length);
+            try
+            {
             for(int i=0;i<buf.Length;i++)
             {
                 ((GSD_File)treeView_Slave.SelectedNode.Tag).cfgData[i]=Convert.ToByte(buf[i],16);
@@ -707,6 +713,11 @@ namespace IxsaNor
             textBox_OutLen.Text = outLen.ToString();
             ((GSD_File)treeView_Slave.SelectedNode.Tag).inLen = inLen;
             ((GSD_File)treeView_Slave.SelectedNode.Tag).outLen = outLen;
+            }
+            catch (Exception)
+            {
+                MessageBox.Show("CfgData格式错误", "ERROR");
+            }
         }
 
         private void TextBox_PrmDataLeave(object sender, EventArgs e)
@@ -1109,7 +1120,12 @@ namespace IxsaNor
                     lengthCount += 4;
                     MyTool.getIpFromString(sendBuffer, lengthCount, textBox_GwAddr.Text.Trim());
                     lengthCount += 4;
-                    ushort timeOut = Convert.ToUInt16(textBox_TcpTimoMs.Text);
+                    ushort timeOut;
+                    if (!ushort.TryParse(textBox_TcpTimoMs.Text, out timeOut))
+                    {
+                        MessageBox.Show("TCP接收超时格式错误(0-65535)", "ERROR");
+                        return;
+                    }
                     sendBuffer[lengthCount++] = Convert.ToByte(timeOut & 0xff);
                     sendBuffer[lengthCount++] = Convert.ToByte((timeOut>>8) & 0xff);
 
@@ -1163,7 +1179,12 @@ namespace IxsaNor
             DataLength += 4;
             MyTool.getIpFromString(data, DataLength, textBox_GwAddr.Text);
             DataLength += 4;
-            ushort timeOut = Convert.ToUInt16(textBox_TcpTimoMs.Text);
+            ushort timeOut;
+            if (!ushort.TryParse(textBox_TcpTimoMs.Text, out timeOut))
+            {
+                MessageBox.Show("TCP接收超时格式错误(0-65535)", "ERROR");
+                return;
+            }
             data[DataLength++] = Convert.ToByte(timeOut & 0xff);
             data[DataLength++] = Convert.ToByte((timeOut >> 8) & 0xff);
 
