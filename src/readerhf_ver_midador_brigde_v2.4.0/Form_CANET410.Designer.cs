@@ -266,10 +266,15 @@ namespace IxsaNor
             ushort num2 = 0;
             ushort num3 = 0;
             ushort num4 = 0;
-            num1 = Convert.ToUInt16(textBox_CANET410Chan1LPort.Text.Trim());
-            num2 = Convert.ToUInt16(textBox_CANET410Chan2LPort.Text.Trim());
-            num3 = Convert.ToUInt16(textBox_CANET410Chan3LPort.Text.Trim());
-            num4 = Convert.ToUInt16(textBox_CANET410Chan4LPort.Text.Trim());
+            if (!ushort.TryParse(textBox_CANET410Chan1LPort.Text.Trim(), out num1))
+            {
+                textBox_CANET410Chan1LPort.Text = "5001";
+                return;
+            }
+            if (!ushort.TryParse(textBox_CANET410Chan2LPort.Text.Trim(), out num2)
+                || !ushort.TryParse(textBox_CANET410Chan3LPort.Text.Trim(), out num3)
+                || !ushort.TryParse(textBox_CANET410Chan4LPort.Text.Trim(), out num4))
+                return;
             if (num1 == 10006)
             {
                 System.Windows.Forms.MessageBox.Show("端口" + (object)(ushort)10006 + "已经被软件配置占用，请输入其他端口", "ERROR");
@@ -302,10 +307,15 @@ namespace IxsaNor
             ushort num2 = 0;
             ushort num3 = 0;
             ushort num4 = 0;
-            num1 = Convert.ToUInt16(textBox_CANET410Chan1LPort.Text.Trim());
-            num2 = Convert.ToUInt16(textBox_CANET410Chan2LPort.Text.Trim());
-            num3 = Convert.ToUInt16(textBox_CANET410Chan3LPort.Text.Trim());
-            num4 = Convert.ToUInt16(textBox_CANET410Chan4LPort.Text.Trim());
+            if (!ushort.TryParse(textBox_CANET410Chan2LPort.Text.Trim(), out num2))
+            {
+                textBox_CANET410Chan2LPort.Text = "5002";
+                return;
+            }
+            if (!ushort.TryParse(textBox_CANET410Chan1LPort.Text.Trim(), out num1)
+                || !ushort.TryParse(textBox_CANET410Chan3LPort.Text.Trim(), out num3)
+                || !ushort.TryParse(textBox_CANET410Chan4LPort.Text.Trim(), out num4))
+                return;
             if (num2 == 10006)
             {
                 System.Windows.Forms.MessageBox.Show("端口" + (object)(ushort)10006 + "已经被软件配置占用，请输入其他端口", "ERROR");
@@ -334,10 +344,15 @@ namespace IxsaNor
             ushort num2 = 0;
             ushort num3 = 0;
             ushort num4 = 0;
-            num1 = Convert.ToUInt16(textBox_CANET410Chan1LPort.Text.Trim());
-            num2 = Convert.ToUInt16(textBox_CANET410Chan2LPort.Text.Trim());
-            num3 = Convert.ToUInt16(textBox_CANET410Chan3LPort.Text.Trim());
-            num4 = Convert.ToUInt16(textBox_CANET410Chan4LPort.Text.Trim());
+            if (!ushort.TryParse(textBox_CANET410Chan3LPort.Text.Trim(), out num3))
+            {
+                textBox_CANET410Chan3LPort.Text = "5003";
+                return;
+            }
+            if (!ushort.TryParse(textBox_CANET410Chan1LPort.Text.Trim(), out num1)
+                || !ushort.TryParse(textBox_CANET410Chan2LPort.Text.Trim(), out num2)
+                || !ushort.TryParse(textBox_CANET410Chan4LPort.Text.Trim(), out num4))
+                return;
             if (num3 == 10006)
             {
                 System.Windows.Forms.MessageBox.Show("端口" + (object)(ushort)10006 + "已经被软件配置占用，请输入其他端口", "ERROR");
@@ -366,10 +381,15 @@ namespace IxsaNor
             ushort num2 = 0;
             ushort num3 = 0;
             ushort num4 = 0;
-            num1 = Convert.ToUInt16(textBox_CANET410Chan1LPort.Text.Trim());
-            num2 = Convert.ToUInt16(textBox_CANET410Chan2LPort.Text.Trim());
-            num3 = Convert.ToUInt16(textBox_CANET410Chan3LPort.Text.Trim());
-            num4 = Convert.ToUInt16(textBox_CANET410Chan4LPort.Text.Trim());
+            if (!ushort.TryParse(textBox_CANET410Chan4LPort.Text.Trim(), out num4))
+            {
+                textBox_CANET410Chan4LPort.Text = "5004";
+                return;
+            }
+            if (!ushort.TryParse(textBox_CANET410Chan1LPort.Text.Trim(), out num1)
+                || !ushort.TryParse(textBox_CANET410Chan2LPort.Text.Trim(), out num2)
+                || !ushort.TryParse(textBox_CANET410Chan3LPort.Text.Trim(), out num3))
+                return;
             if (num4 == 10006)
             {
                 System.Windows.Forms.MessageBox.Show("端口" + (object)(ushort)10006 + "已经被软件配置占用，请输入其他端口", "ERROR");
