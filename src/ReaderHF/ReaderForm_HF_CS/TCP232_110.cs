@@ -777,7 +777,7 @@ namespace IxsaNor
                     if (openFileDialog_NewBin.ShowDialog() == DialogResult.OK)	//单击了确定按钮
                     {
                         string NewBinpath = openFileDialog_NewBin.FileName;
-                        BinaryReader bin = new BinaryReader(new FileStream(NewBinpath, FileMode.Open));
+                        BinaryReader bin = new BinaryReader(new FileStream(NewBinpath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite));
                         long upOffset = bin.BaseStream.Length;
                         if ((upOffset % 256) != 0)
                         {

@@ -1105,7 +1105,7 @@ namespace IxsaNor
             if(openFileDialog_NewBin.ShowDialog()== DialogResult.OK)
             {
                 string fileName = openFileDialog_NewBin.FileName;
-                FileStream fStream = new FileStream(fileName, FileMode.Open);
+                FileStream fStream = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                 BinaryReader bReader = new BinaryReader(fStream);
                 long fileSize = bReader.BaseStream.Length;
                 if ((fileSize % 256) > 0)
