@@ -330,7 +330,8 @@ namespace IxsaNor
                 if (receiveFlag == 1)
                 {
                     receiveCount = 0;
-                    for (int i = 0; i < length; i++) receiveBuffer[receiveCount++] = receBuffer[i];
+                    for (int i = 0; i < length; i++) receiveBuffer[i] = receBuffer[i];
+                    Thread.VolatileWrite(ref receiveCount, length);
                 }
                 else if (receiveFlag == 2)
                 {

@@ -213,8 +213,9 @@ namespace IxsaNor
                     receiveCount = 0;
                     for (int i = 0; i < length; i++)
                     {
-                        receiveBuffer[receiveCount++] = buffer[i];
+                        receiveBuffer[i] = buffer[i];
                     }
+                    Thread.VolatileWrite(ref receiveCount, length);
                 }
                 else if (receiveFlag == 2)
                 {

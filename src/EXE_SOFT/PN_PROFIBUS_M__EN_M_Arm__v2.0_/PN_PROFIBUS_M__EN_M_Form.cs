@@ -133,8 +133,9 @@ namespace IxsaNor
                     receiveCount = 0;
                     for (int i = 0; i < msgLen; i++)
                     {
-                        receiveBuffer[receiveCount++] = recvBuffer[i];
+                        receiveBuffer[i] = recvBuffer[i];
                     }
+                    Thread.VolatileWrite(ref receiveCount, msgLen);
                 }
                 else if (receiveFlag == 2)
                 {
