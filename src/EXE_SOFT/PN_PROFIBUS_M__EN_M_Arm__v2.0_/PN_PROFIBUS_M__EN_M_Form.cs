@@ -555,7 +555,11 @@ namespace IxsaNor
 
             if (treeView_Slave.SelectedNode == null || treeView_Slave.SelectedNode.Text == "从站列表") return;
 
-            ((GSD_File)treeView_Slave.SelectedNode.Tag).addr = Convert.ToByte(textBox_SlvAddr.Text);
+            byte addr;
+            if (byte.TryParse(textBox_SlvAddr.Text, out addr))
+            {
+                ((GSD_File)treeView_Slave.SelectedNode.Tag).addr = addr;
+            }
         }
 
         void TextBox_CfgDataLeave(object sender, EventArgs e)
@@ -590,6 +594,8 @@ namespace IxsaNor
                 String[] list = textBox_CfgData.Text.Split(',');
                 textBox_CfgLen.Text = list.Length.ToString();
                 ((GSD_File)treeView_Slave.SelectedNode.Tag).cfgLen = Convert.ToByte(list.Length);
+                try
+                {
                 for (int i = 0; i < list.Length; i++)
                 {
                     ((GSD_File)treeView_Slave.SelectedNode.Tag).cfgData[i] = Convert.ToByte(list[i], 16);
@@ -658,6 +664,11 @@ namespace IxsaNor
                 textBox_OutLen.Text = trmtLen.ToString();
                 ((GSD_File)treeView_Slave.SelectedNode.Tag).inLen = recvLen;
                 ((GSD_File)treeView_Slave.SelectedNode.Tag).outLen = trmtLen;
+                }
+                catch (Exception)
+                {
+                    MessageBox.Show("CfgData格式错误", "ERROR");
+                }
             }
         }
 
