@@ -243,6 +243,9 @@ namespace IxsaNor.Tests
                 Put(form, "textBox_add", "2", "textBox_bnum", "1", "textBox_cardData", "DE AD BE EF");
                 Click(form, "Button_writeBlockClick");
                 Put(form, "textBox_cardData", "");
+                // Block size "auto": the read asks the reader, which found 4-byte blocks, for the size first.
+                Do(() => Box(form, "comboBox_blockSize").SelectedIndex = 2);
+                Reader.Registers[0x2721] = 4;
                 Click(form, "Button_readBlockClick");
                 Assert.Equal("DE AD BE EF ", C(form, "textBox_cardData").Text);
 
@@ -295,6 +298,8 @@ namespace IxsaNor.Tests
                 Assert.Equal("11 22 33 44 55 66 77 88 99 AA BB CC ", C(form, "textBox_EPC").Text);
                 Assert.Equal("01 02 03 04 05 06 07 08 ", C(form, "textBox_User").Text);
 
+                // A TID length of no whole number of words reads its whole words only.
+                Put(form, "textBox_tid_l", "72");
                 Box(form, "comboBox_oneKeySelect").SelectedIndex = 1;
                 Click(form, "Button_OneKeyClick");
                 Assert.Equal("E2 80 11 00 20 00 51 6B ", C(form, "textBox_TID").Text);
