@@ -123,8 +123,8 @@ namespace IxsaNor.Tests
             });
         }
 
-        // Issue 4: what is set on the form comes back the same from the device (configure, then read in a fresh
-        // form) and from the saved file (save, then load into a fresh form).
+        // What is set on the form comes back the same from the device (configure, then read in a fresh form) and
+        // from the saved file (save, then load into a fresh form).
         [Fact]
         public void ConfiguredAndSavedSettingsComeBack()
         {
