@@ -275,23 +275,23 @@ namespace IxsaNor
                 || !ushort.TryParse(textBox_CANET410Chan3LPort.Text.Trim(), out num3)
                 || !ushort.TryParse(textBox_CANET410Chan4LPort.Text.Trim(), out num4))
                 return;
-            if (num1 == 10006)
+            if (num1 == SEND_PORT)
             {
-                System.Windows.Forms.MessageBox.Show("端口" + (object)(ushort)10006 + "已经被软件配置占用，请输入其他端口", "ERROR");
+                System.Windows.Forms.MessageBox.Show("端口" + SEND_PORT + "已经被软件配置占用，请输入其他端口", "ERROR");
                 textBox_CANET410Chan1LPort.Text = "5001";
                 return;
             }
-            else if (textBox_CANET410Chan2LPort.Enabled && (int)num1 == (int)num2)
+            else if (textBox_CANET410Chan2LPort.Enabled && num1 == num2)
             {
                 System.Windows.Forms.MessageBox.Show("四个本地端口号不能相同！", "ERROR");
                 textBox_CANET410Chan1LPort.Text = "5001";
             }
-            if (textBox_CANET410Chan3LPort.Enabled && (int)num1 == (int)num3)
+            if (textBox_CANET410Chan3LPort.Enabled && num1 == num3)
             {
                 System.Windows.Forms.MessageBox.Show("四个本地端口号不能相同！", "ERROR");
                 textBox_CANET410Chan1LPort.Text = "5001";
             }
-            if (!textBox_CANET410Chan4LPort.Enabled || (int)num1 != (int)num4)
+            if (!textBox_CANET410Chan4LPort.Enabled || num1 != num4)
                 return;
             System.Windows.Forms.MessageBox.Show("四个本地端口号不能相同！", "ERROR");
             textBox_CANET410Chan1LPort.Text = "5001";
@@ -316,23 +316,23 @@ namespace IxsaNor
                 || !ushort.TryParse(textBox_CANET410Chan3LPort.Text.Trim(), out num3)
                 || !ushort.TryParse(textBox_CANET410Chan4LPort.Text.Trim(), out num4))
                 return;
-            if (num2 == 10006)
+            if (num2 == SEND_PORT)
             {
-                System.Windows.Forms.MessageBox.Show("端口" + (object)(ushort)10006 + "已经被软件配置占用，请输入其他端口", "ERROR");
+                System.Windows.Forms.MessageBox.Show("端口" + SEND_PORT + "已经被软件配置占用，请输入其他端口", "ERROR");
                 textBox_CANET410Chan2LPort.Text = "5002";
                 return;
             }
-            else if (textBox_CANET410Chan1LPort.Enabled && (int)num2 == (int)num1)
+            else if (textBox_CANET410Chan1LPort.Enabled && num2 == num1)
             {
                 System.Windows.Forms.MessageBox.Show("四个本地端口号不能相同！", "ERROR");
                 textBox_CANET410Chan2LPort.Text = "5002";
             }
-            if (textBox_CANET410Chan3LPort.Enabled && (int)num2 == (int)num3)
+            if (textBox_CANET410Chan3LPort.Enabled && num2 == num3)
             {
                 System.Windows.Forms.MessageBox.Show("四个本地端口号不能相同！", "ERROR");
                 textBox_CANET410Chan2LPort.Text = "5002";
             }
-            if (!textBox_CANET410Chan4LPort.Enabled || (int)num2 != (int)num4)
+            if (!textBox_CANET410Chan4LPort.Enabled || num2 != num4)
                 return;
             System.Windows.Forms.MessageBox.Show("四个本地端口号不能相同！", "ERROR");
             textBox_CANET410Chan2LPort.Text = "5002";
@@ -353,23 +353,23 @@ namespace IxsaNor
                 || !ushort.TryParse(textBox_CANET410Chan2LPort.Text.Trim(), out num2)
                 || !ushort.TryParse(textBox_CANET410Chan4LPort.Text.Trim(), out num4))
                 return;
-            if (num3 == 10006)
+            if (num3 == SEND_PORT)
             {
-                System.Windows.Forms.MessageBox.Show("端口" + (object)(ushort)10006 + "已经被软件配置占用，请输入其他端口", "ERROR");
+                System.Windows.Forms.MessageBox.Show("端口" + SEND_PORT + "已经被软件配置占用，请输入其他端口", "ERROR");
                 textBox_CANET410Chan3LPort.Text = "5003";
                 return;
             }
-            else if (textBox_CANET410Chan1LPort.Enabled && (int)num3 == (int)num1)
+            else if (textBox_CANET410Chan1LPort.Enabled && num3 == num1)
             {
                 System.Windows.Forms.MessageBox.Show("四个本地端口号不能相同！", "ERROR");
                 textBox_CANET410Chan3LPort.Text = "5003";
             }
-            if (textBox_CANET410Chan2LPort.Enabled && (int)num3 == (int)num2)
+            if (textBox_CANET410Chan2LPort.Enabled && num3 == num2)
             {
                 System.Windows.Forms.MessageBox.Show("四个本地端口号不能相同！", "ERROR");
                 textBox_CANET410Chan3LPort.Text = "5003";
             }
-            if (!textBox_CANET410Chan4LPort.Enabled || (int)num3 != (int)num4)
+            if (!textBox_CANET410Chan4LPort.Enabled || num3 != num4)
                 return;
             System.Windows.Forms.MessageBox.Show("四个本地端口号不能相同！", "ERROR");
             textBox_CANET410Chan3LPort.Text = "5003";
@@ -390,23 +390,23 @@ namespace IxsaNor
                 || !ushort.TryParse(textBox_CANET410Chan2LPort.Text.Trim(), out num2)
                 || !ushort.TryParse(textBox_CANET410Chan3LPort.Text.Trim(), out num3))
                 return;
-            if (num4 == 10006)
+            if (num4 == SEND_PORT)
             {
-                System.Windows.Forms.MessageBox.Show("端口" + (object)(ushort)10006 + "已经被软件配置占用，请输入其他端口", "ERROR");
+                System.Windows.Forms.MessageBox.Show("端口" + SEND_PORT + "已经被软件配置占用，请输入其他端口", "ERROR");
                 textBox_CANET410Chan4LPort.Text = "5004";
                 return;
             }
-            else if (textBox_CANET410Chan1LPort.Enabled && (int)num4 == (int)num1)
+            else if (textBox_CANET410Chan1LPort.Enabled && num4 == num1)
             {
                 System.Windows.Forms.MessageBox.Show("四个本地端口号不能相同！", "ERROR");
                 textBox_CANET410Chan4LPort.Text = "5004";
             }
-            if (textBox_CANET410Chan2LPort.Enabled && (int)num4 == (int)num2)
+            if (textBox_CANET410Chan2LPort.Enabled && num4 == num2)
             {
                 System.Windows.Forms.MessageBox.Show("四个本地端口号不能相同！", "ERROR");
                 textBox_CANET410Chan4LPort.Text = "5004";
             }
-            if (!textBox_CANET410Chan3LPort.Enabled || (int)num4 != (int)num3)
+            if (!textBox_CANET410Chan3LPort.Enabled || num4 != num3)
                 return;
             System.Windows.Forms.MessageBox.Show("四个本地端口号不能相同！", "ERROR");
             textBox_CANET410Chan4LPort.Text = "5004";
@@ -447,7 +447,7 @@ namespace IxsaNor
                 string str13 = "   ICNW500E1";
                 string str14 = buffer[31].ToString();
                 string str15 = buffer[32].ToString();
-                listBox_CANET410.Items.Add((object)(str7 + "    " + str12 + "    " + str13 + "     " + str14 + "      " + str15));
+                listBox_CANET410.Items.Add(str7 + "    " + str12 + "    " + str13 + "     " + str14 + "      " + str15);
             }
         }
 

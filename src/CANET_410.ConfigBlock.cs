@@ -53,7 +53,7 @@ namespace IxsaNor
             IPAddress ip;
             if (!IPAddress.TryParse(ips[0], out ip)) return;
             udpSocket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
-            udpSocket.Bind(new IPEndPoint(ip, 10007));
+            udpSocket.Bind(new IPEndPoint(ip, RECEIVE_PORT));
             udpSocket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1);
             createSendReceiveThread();
         }

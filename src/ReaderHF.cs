@@ -97,7 +97,7 @@ namespace IxsaNor
             {
                
                 udpSocket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
-                udpSocket.Bind(new IPEndPoint(ipAddr, 10008));
+                udpSocket.Bind(new IPEndPoint(ipAddr, RECEIVE_PORT));
                 udpSocket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1);
 
                 // 创建新的发送和接收线程
@@ -133,7 +133,7 @@ namespace IxsaNor
                     {
                         sendFlag = 0;
                         // 使用 SocketFlags.None 替代 0
-                        EndPoint sendEp = new IPEndPoint(IPAddress.Broadcast, 10006);
+                        EndPoint sendEp = new IPEndPoint(IPAddress.Broadcast, SEND_PORT);
                         udpSocket.SendTo(sendBuffer, sendCount, SocketFlags.None, sendEp);
 
                     }

@@ -209,148 +209,148 @@ namespace IxsaNor
             dataGridView_Master.Rows.Clear();
 
             dataGridView_Master.Rows.Add();
-            dataGridView_Master.Rows[dataIndex].Cells[0].Value = (object)"Server超时断开(0~65535)ms";
-            dataGridView_Master.Rows[dataIndex++].Cells[1].Value = (object)gw.tcpTimoMs;
+            dataGridView_Master.Rows[dataIndex].Cells[0].Value = "Server超时断开(0~65535)ms";
+            dataGridView_Master.Rows[dataIndex++].Cells[1].Value = gw.tcpTimoMs;
 
             dataGridView_Master.Rows.Add();
-            dataGridView_Master.Rows[dataIndex].Cells[0].Value = (object)"IP地址";
-            dataGridView_Master.Rows[dataIndex++].Cells[1].Value = (object)(gw.tcpnet.tcp_addr[0].ToString() + '.' + gw.tcpnet.tcp_addr[1].ToString() + '.' + gw.tcpnet.tcp_addr[2].ToString() + '.' + gw.tcpnet.tcp_addr[3].ToString());
+            dataGridView_Master.Rows[dataIndex].Cells[0].Value = "IP地址";
+            dataGridView_Master.Rows[dataIndex++].Cells[1].Value = gw.tcpnet.tcp_addr[0].ToString() + '.' + gw.tcpnet.tcp_addr[1].ToString() + '.' + gw.tcpnet.tcp_addr[2].ToString() + '.' + gw.tcpnet.tcp_addr[3].ToString();
 
             dataGridView_Master.Rows.Add();
-            dataGridView_Master.Rows[dataIndex].Cells[0].Value = (object)"子网掩码";
-            dataGridView_Master.Rows[dataIndex++].Cells[1].Value = (object)(gw.tcpnet.tcp_mask[0].ToString() + '.' + gw.tcpnet.tcp_mask[1].ToString() + '.' + gw.tcpnet.tcp_mask[2].ToString() + '.' + gw.tcpnet.tcp_mask[3].ToString());
+            dataGridView_Master.Rows[dataIndex].Cells[0].Value = "子网掩码";
+            dataGridView_Master.Rows[dataIndex++].Cells[1].Value = gw.tcpnet.tcp_mask[0].ToString() + '.' + gw.tcpnet.tcp_mask[1].ToString() + '.' + gw.tcpnet.tcp_mask[2].ToString() + '.' + gw.tcpnet.tcp_mask[3].ToString();
 
             dataGridView_Master.Rows.Add();
-            dataGridView_Master.Rows[dataIndex].Cells[0].Value = (object)"网关地址";
-            dataGridView_Master.Rows[dataIndex++].Cells[1].Value = (object)(gw.tcpnet.tcp_gate[0].ToString() + '.' + gw.tcpnet.tcp_gate[1].ToString() + '.' + gw.tcpnet.tcp_gate[2].ToString() + '.' + gw.tcpnet.tcp_gate[3].ToString());
+            dataGridView_Master.Rows[dataIndex].Cells[0].Value = "网关地址";
+            dataGridView_Master.Rows[dataIndex++].Cells[1].Value = gw.tcpnet.tcp_gate[0].ToString() + '.' + gw.tcpnet.tcp_gate[1].ToString() + '.' + gw.tcpnet.tcp_gate[2].ToString() + '.' + gw.tcpnet.tcp_gate[3].ToString();
 
             dataGridView_Master.Rows.Add();
-            dataGridView_Master.Rows[dataIndex].Cells[0].Value = (object)"CAN 波特率(5000-1000000)";
-            dataGridView_Master.Rows[dataIndex++].Cells[1].Value = (object)(Convert.ToString(gw.baud));
+            dataGridView_Master.Rows[dataIndex].Cells[0].Value = "CAN 波特率(5000-1000000)";
+            dataGridView_Master.Rows[dataIndex++].Cells[1].Value = Convert.ToString(gw.baud);
 
             dataGridView_Master.Rows.Add();
-            dataGridView_Master.Rows[dataIndex].Cells[0].Value = (object)"网关 CANOPEN 站号(当前无意义)";
-            dataGridView_Master.Rows[dataIndex++].Cells[1].Value = (object)(Convert.ToString(gw.id));
+            dataGridView_Master.Rows[dataIndex].Cells[0].Value = "网关 CANOPEN 站号(当前无意义)";
+            dataGridView_Master.Rows[dataIndex++].Cells[1].Value = Convert.ToString(gw.id);
 
             dataGridView_Master.Rows.Add();
-            dataGridView_Master.Rows[dataIndex].Cells[0].Value = (object)"大小端转换";
+            dataGridView_Master.Rows[dataIndex].Cells[0].Value = "大小端转换";
             DataGridViewComboBoxCell cbc0 = new DataGridViewComboBoxCell();
             cbc0.Items.Add("不使能大小端转换");
             cbc0.Items.Add("使能大小端转换");
             dataGridView_Master.Rows[dataIndex].Cells[1] = cbc0;
             if (gw.endian == 0)
-                dataGridView_Master.Rows[dataIndex++].Cells[1].Value = (object)"不使能大小端转换";
+                dataGridView_Master.Rows[dataIndex++].Cells[1].Value = "不使能大小端转换";
             else
-                dataGridView_Master.Rows[dataIndex++].Cells[1].Value = (object)"使能大小端转换";
+                dataGridView_Master.Rows[dataIndex++].Cells[1].Value = "使能大小端转换";
 
             dataGridView_Master.Rows.Add();
-            dataGridView_Master.Rows[dataIndex].Cells[0].Value = (object)"CANOPEN从站状态监控";
+            dataGridView_Master.Rows[dataIndex].Cells[0].Value = "CANOPEN从站状态监控";
             DataGridViewComboBoxCell cbc1 = new DataGridViewComboBoxCell();
             cbc1.Items.Add("心跳");
             cbc1.Items.Add("节点守护");
             dataGridView_Master.Rows[dataIndex].Cells[1] = cbc1;
             if (gw.heartGuard == 0)
-                dataGridView_Master.Rows[dataIndex++].Cells[1].Value = (object)"心跳";
+                dataGridView_Master.Rows[dataIndex++].Cells[1].Value = "心跳";
             else
-                dataGridView_Master.Rows[dataIndex++].Cells[1].Value = (object)"节点守护";
+                dataGridView_Master.Rows[dataIndex++].Cells[1].Value = "节点守护";
 
             dataGridView_Master.Rows.Add();
             if (gw.heartGuard == 0)
             {
-                dataGridView_Master.Rows[dataIndex].Cells[0].Value = (object)"从站心跳超时时间(1-65535)ms";
+                dataGridView_Master.Rows[dataIndex].Cells[0].Value = "从站心跳超时时间(1-65535)ms";
             }
             else
             {
-                dataGridView_Master.Rows[dataIndex].Cells[0].Value = (object)"从站节点守护超时时间(1-65535)ms";
+                dataGridView_Master.Rows[dataIndex].Cells[0].Value = "从站节点守护超时时间(1-65535)ms";
             }
-            dataGridView_Master.Rows[dataIndex++].Cells[1].Value = (object)(Convert.ToString(gw.slvTimoMs));
+            dataGridView_Master.Rows[dataIndex++].Cells[1].Value = Convert.ToString(gw.slvTimoMs);
 
             dataGridView_Master.Rows.Add();
-            dataGridView_Master.Rows[dataIndex].Cells[0].Value = (object)"TCP NMT管理从站";
+            dataGridView_Master.Rows[dataIndex].Cells[0].Value = "TCP NMT管理从站";
             DataGridViewComboBoxCell cbc2 = new DataGridViewComboBoxCell();
             cbc2.Items.Add("不使能NMT管理");
             cbc2.Items.Add("使能NMT管理");
             dataGridView_Master.Rows[dataIndex].Cells[1] = cbc2;
             if (gw.nmt == 0)
-                dataGridView_Master.Rows[dataIndex++].Cells[1].Value = (object)"不使能NMT管理";
+                dataGridView_Master.Rows[dataIndex++].Cells[1].Value = "不使能NMT管理";
             else
-                dataGridView_Master.Rows[dataIndex++].Cells[1].Value = (object)"使能NMT管理";
+                dataGridView_Master.Rows[dataIndex++].Cells[1].Value = "使能NMT管理";
 
             dataGridView_Master.Rows.Add();
-            dataGridView_Master.Rows[dataIndex].Cells[0].Value = (object)"同步报文周期(1-65535ms)";
-            dataGridView_Master.Rows[dataIndex++].Cells[1].Value = (object)(Convert.ToString(gw.syncPeriodMs));
+            dataGridView_Master.Rows[dataIndex].Cells[0].Value = "同步报文周期(1-65535ms)";
+            dataGridView_Master.Rows[dataIndex++].Cells[1].Value = Convert.ToString(gw.syncPeriodMs);
 
             dataGridView_Master.Rows.Add();
-            dataGridView_Master.Rows[dataIndex].Cells[0].Value = (object)"TCP 接收CANOPEN从站紧急报文";
+            dataGridView_Master.Rows[dataIndex].Cells[0].Value = "TCP 接收CANOPEN从站紧急报文";
             DataGridViewComboBoxCell cbc3 = new DataGridViewComboBoxCell();
             cbc3.Items.Add("不接收紧急报文");
             cbc3.Items.Add("接收紧急报文");
             dataGridView_Master.Rows[dataIndex].Cells[1] = cbc3;
             if (gw.emergEn == 0)
-                dataGridView_Master.Rows[dataIndex++].Cells[1].Value = (object)"不接收紧急报文";
+                dataGridView_Master.Rows[dataIndex++].Cells[1].Value = "不接收紧急报文";
             else
-                dataGridView_Master.Rows[dataIndex++].Cells[1].Value = (object)"接收紧急报文";
+                dataGridView_Master.Rows[dataIndex++].Cells[1].Value = "接收紧急报文";
 
             dataGridView_Master.Rows.Add();
-            dataGridView_Master.Rows[dataIndex].Cells[0].Value = (object)"RPDO发送周期(0-65535)ms";
-            dataGridView_Master.Rows[dataIndex++].Cells[1].Value = (object)(Convert.ToString(gw.rpdoPeridoMs));
+            dataGridView_Master.Rows[dataIndex].Cells[0].Value = "RPDO发送周期(0-65535)ms";
+            dataGridView_Master.Rows[dataIndex++].Cells[1].Value = Convert.ToString(gw.rpdoPeridoMs);
 
             dataGridView_Master.Rows.Add();
-            dataGridView_Master.Rows[dataIndex].Cells[0].Value = (object)"TCP断线 RPDO输出";
+            dataGridView_Master.Rows[dataIndex].Cells[0].Value = "TCP断线 RPDO输出";
             DataGridViewComboBoxCell cbc4 = new DataGridViewComboBoxCell();
             cbc4.Items.Add("输出0");
             cbc4.Items.Add("保持离线前输出");
             dataGridView_Master.Rows[dataIndex].Cells[1] = cbc4;
             if (gw.rpdoOffMode == 0)
-                dataGridView_Master.Rows[dataIndex++].Cells[1].Value = (object)"输出0";
+                dataGridView_Master.Rows[dataIndex++].Cells[1].Value = "输出0";
             else
-                dataGridView_Master.Rows[dataIndex++].Cells[1].Value = (object)"保持离线前输出";
+                dataGridView_Master.Rows[dataIndex++].Cells[1].Value = "保持离线前输出";
 
             dataGridView_Master.Rows.Add();
-            dataGridView_Master.Rows[dataIndex].Cells[0].Value = (object)"TPDO接收超时清零(0-65535)ms";
-            dataGridView_Master.Rows[dataIndex++].Cells[1].Value = (object)(Convert.ToString(gw.tpdoTimoMs));
+            dataGridView_Master.Rows[dataIndex].Cells[0].Value = "TPDO接收超时清零(0-65535)ms";
+            dataGridView_Master.Rows[dataIndex++].Cells[1].Value = Convert.ToString(gw.tpdoTimoMs);
 
             dataGridView_Master.Rows.Add();
-            dataGridView_Master.Rows[dataIndex].Cells[0].Value = (object)"SDO应答超时时间(1-65535)ms";
-            dataGridView_Master.Rows[dataIndex++].Cells[1].Value = (object)(Convert.ToString(gw.sdoTimoMs));
+            dataGridView_Master.Rows[dataIndex].Cells[0].Value = "SDO应答超时时间(1-65535)ms";
+            dataGridView_Master.Rows[dataIndex++].Cells[1].Value = Convert.ToString(gw.sdoTimoMs);
 
             dataGridView_Master.Rows.Add();
-            dataGridView_Master.Rows[dataIndex].Cells[0].Value = (object)"快速 upload SDO 周期(1-65535)ms";
-            dataGridView_Master.Rows[dataIndex++].Cells[1].Value = (object)(Convert.ToString(gw.upSdoPeriodMs));
+            dataGridView_Master.Rows[dataIndex].Cells[0].Value = "快速 upload SDO 周期(1-65535)ms";
+            dataGridView_Master.Rows[dataIndex++].Cells[1].Value = Convert.ToString(gw.upSdoPeriodMs);
 
             dataGridView_Master.Rows.Add();
-            dataGridView_Master.Rows[dataIndex].Cells[0].Value = (object)"快速 upload SDO 错误/应答超时";
+            dataGridView_Master.Rows[dataIndex].Cells[0].Value = "快速 upload SDO 错误/应答超时";
             DataGridViewComboBoxCell cbc5 = new DataGridViewComboBoxCell();
             cbc5.Items.Add("清零");
             cbc5.Items.Add("保持最后一次应答成功值");
             dataGridView_Master.Rows[dataIndex].Cells[1] = cbc5;
             if (gw.upSdoErrTimoMode == 0)
-                dataGridView_Master.Rows[dataIndex++].Cells[1].Value = (object)"清零";
+                dataGridView_Master.Rows[dataIndex++].Cells[1].Value = "清零";
             else
-                dataGridView_Master.Rows[dataIndex++].Cells[1].Value = (object)"保持最后一次应答成功值";
+                dataGridView_Master.Rows[dataIndex++].Cells[1].Value = "保持最后一次应答成功值";
 
             dataGridView_Master.Rows.Add();
-            dataGridView_Master.Rows[dataIndex].Cells[0].Value = (object)"快速 download SDO 周期(0-65535)ms";
-            dataGridView_Master.Rows[dataIndex++].Cells[1].Value = (object)(Convert.ToString(gw.dnSdoPeriodMs));
+            dataGridView_Master.Rows[dataIndex].Cells[0].Value = "快速 download SDO 周期(0-65535)ms";
+            dataGridView_Master.Rows[dataIndex++].Cells[1].Value = Convert.ToString(gw.dnSdoPeriodMs);
 
             dataGridView_Master.Rows.Add();
-            dataGridView_Master.Rows[dataIndex].Cells[0].Value = (object)"快速 download SDO 重传次数(1-255)";
-            dataGridView_Master.Rows[dataIndex].Cells[1].Value = (object)(Convert.ToString(gw.dnSdoTryMax));
+            dataGridView_Master.Rows[dataIndex].Cells[0].Value = "快速 download SDO 重传次数(1-255)";
+            dataGridView_Master.Rows[dataIndex].Cells[1].Value = Convert.ToString(gw.dnSdoTryMax);
             if (gw.dnSdoPeriodMs != 0)
                 dataGridView_Master.Rows[dataIndex++].Cells[1].ReadOnly = true; //是只读的，不能被修改
             else
                 dataGridView_Master.Rows[dataIndex++].Cells[1].ReadOnly = false;  //可以被修改
 
             dataGridView_Master.Rows.Add();
-            dataGridView_Master.Rows[dataIndex].Cells[0].Value = (object)"TCP断线 快速 download SDO 输出";
+            dataGridView_Master.Rows[dataIndex].Cells[0].Value = "TCP断线 快速 download SDO 输出";
             DataGridViewComboBoxCell cbc6 = new DataGridViewComboBoxCell();
             cbc6.Items.Add("输出0");
             cbc6.Items.Add("保持离线前输出");
             dataGridView_Master.Rows[dataIndex].Cells[1] = cbc6;
             if (gw.dnSdoOffMode == 0)
-                dataGridView_Master.Rows[dataIndex++].Cells[1].Value = (object)"输出0";
+                dataGridView_Master.Rows[dataIndex++].Cells[1].Value = "输出0";
             else
-                dataGridView_Master.Rows[dataIndex++].Cells[1].Value = (object)"保持离线前输出";
+                dataGridView_Master.Rows[dataIndex++].Cells[1].Value = "保持离线前输出";
 
         }
         private void TreeView_SlaveMouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
@@ -408,8 +408,8 @@ namespace IxsaNor
                     dataGridView_Master.Rows.Clear();
 
                     dataGridView_Master.Rows.Add();
-                    dataGridView_Master.Rows[dataIndex].Cells[0].Value = (object)"从站ID";
-                    dataGridView_Master.Rows[dataIndex].Cells[1].Value = (object)(node.Text);
+                    dataGridView_Master.Rows[dataIndex].Cells[0].Value = "从站ID";
+                    dataGridView_Master.Rows[dataIndex].Cells[1].Value = node.Text;
                     dataGridView_Master.Rows[dataIndex++].Cells[1].ReadOnly = true; //是只读的，不能被修改
                 }
                 else if (node.Parent != null)
@@ -427,14 +427,14 @@ namespace IxsaNor
                             dataGridView_Master.Rows.Clear();
 
                             dataGridView_Master.Rows.Add();
-                            dataGridView_Master.Rows[rpdoIndex].Cells[0].Value = (object)"COB-ID(HEX)";
-                            dataGridView_Master.Rows[rpdoIndex++].Cells[1].Value = (object)(rpdo.cobId.ToString("X3"));
+                            dataGridView_Master.Rows[rpdoIndex].Cells[0].Value = "COB-ID(HEX)";
+                            dataGridView_Master.Rows[rpdoIndex++].Cells[1].Value = rpdo.cobId.ToString("X3");
 
                             for (int i = 0; i < 8; i++)
                             {
                                 dataGridView_Master.Rows.Add();
-                                dataGridView_Master.Rows[rpdoIndex].Cells[0].Value = (object)("映射参数" + (i + 1) + "(HEX)");
-                                dataGridView_Master.Rows[rpdoIndex++].Cells[1].Value = (object)(rpdo.map[i].ToString("X8"));
+                                dataGridView_Master.Rows[rpdoIndex].Cells[0].Value = "映射参数" + (i + 1) + "(HEX)";
+                                dataGridView_Master.Rows[rpdoIndex++].Cells[1].Value = rpdo.map[i].ToString("X8");
                             }
                             break;
 
@@ -448,14 +448,14 @@ namespace IxsaNor
                             dataGridView_Master.Rows.Clear();
 
                             dataGridView_Master.Rows.Add();
-                            dataGridView_Master.Rows[tpdoIndex].Cells[0].Value = (object)"COB-ID(HEX)";
-                            dataGridView_Master.Rows[tpdoIndex++].Cells[1].Value = (object)(tpdo.cobId.ToString("X3"));
+                            dataGridView_Master.Rows[tpdoIndex].Cells[0].Value = "COB-ID(HEX)";
+                            dataGridView_Master.Rows[tpdoIndex++].Cells[1].Value = tpdo.cobId.ToString("X3");
 
                             for (int i = 0; i < 8; i++)
                             {
                                 dataGridView_Master.Rows.Add();
-                                dataGridView_Master.Rows[tpdoIndex].Cells[0].Value = (object)("映射参数" + (i + 1) + "(HEX)");
-                                dataGridView_Master.Rows[tpdoIndex++].Cells[1].Value = (object)(tpdo.map[i].ToString("X8"));
+                                dataGridView_Master.Rows[tpdoIndex].Cells[0].Value = "映射参数" + (i + 1) + "(HEX)";
+                                dataGridView_Master.Rows[tpdoIndex++].Cells[1].Value = tpdo.map[i].ToString("X8");
                             }
                             break;
 
@@ -469,16 +469,16 @@ namespace IxsaNor
                             dataGridView_Master.Rows.Clear();
 
                             dataGridView_Master.Rows.Add();
-                            dataGridView_Master.Rows[upSdoIndex].Cells[0].Value = (object)"索引(HEX)";
-                            dataGridView_Master.Rows[upSdoIndex++].Cells[1].Value = (object)(upSdo.index.ToString("X4"));
+                            dataGridView_Master.Rows[upSdoIndex].Cells[0].Value = "索引(HEX)";
+                            dataGridView_Master.Rows[upSdoIndex++].Cells[1].Value = upSdo.index.ToString("X4");
 
                             dataGridView_Master.Rows.Add();
-                            dataGridView_Master.Rows[upSdoIndex].Cells[0].Value = (object)"子索引(HEX)";
-                            dataGridView_Master.Rows[upSdoIndex++].Cells[1].Value = (object)(upSdo.subIdx.ToString("X2"));
+                            dataGridView_Master.Rows[upSdoIndex].Cells[0].Value = "子索引(HEX)";
+                            dataGridView_Master.Rows[upSdoIndex++].Cells[1].Value = upSdo.subIdx.ToString("X2");
 
                             dataGridView_Master.Rows.Add();
-                            dataGridView_Master.Rows[upSdoIndex].Cells[0].Value = (object)"字节数(1-4)";
-                            dataGridView_Master.Rows[upSdoIndex++].Cells[1].Value = (object)(upSdo.byteLen.ToString());
+                            dataGridView_Master.Rows[upSdoIndex].Cells[0].Value = "字节数(1-4)";
+                            dataGridView_Master.Rows[upSdoIndex++].Cells[1].Value = upSdo.byteLen.ToString();
 
                             break;
 
@@ -492,16 +492,16 @@ namespace IxsaNor
                             dataGridView_Master.Rows.Clear();
 
                             dataGridView_Master.Rows.Add();
-                            dataGridView_Master.Rows[dnSdoIndex].Cells[0].Value = (object)"索引(HEX)";
-                            dataGridView_Master.Rows[dnSdoIndex++].Cells[1].Value = (object)(dnSdo.index.ToString("X4"));
+                            dataGridView_Master.Rows[dnSdoIndex].Cells[0].Value = "索引(HEX)";
+                            dataGridView_Master.Rows[dnSdoIndex++].Cells[1].Value = dnSdo.index.ToString("X4");
 
                             dataGridView_Master.Rows.Add();
-                            dataGridView_Master.Rows[dnSdoIndex].Cells[0].Value = (object)"子索引(HEX)";
-                            dataGridView_Master.Rows[dnSdoIndex++].Cells[1].Value = (object)(dnSdo.subIdx.ToString("X2"));
+                            dataGridView_Master.Rows[dnSdoIndex].Cells[0].Value = "子索引(HEX)";
+                            dataGridView_Master.Rows[dnSdoIndex++].Cells[1].Value = dnSdo.subIdx.ToString("X2");
 
                             dataGridView_Master.Rows.Add();
-                            dataGridView_Master.Rows[dnSdoIndex].Cells[0].Value = (object)"字节数(1-4)";
-                            dataGridView_Master.Rows[dnSdoIndex++].Cells[1].Value = (object)(dnSdo.byteLen.ToString());
+                            dataGridView_Master.Rows[dnSdoIndex].Cells[0].Value = "字节数(1-4)";
+                            dataGridView_Master.Rows[dnSdoIndex++].Cells[1].Value = dnSdo.byteLen.ToString();
 
                             break;
                     }
@@ -673,12 +673,12 @@ namespace IxsaNor
                         if (dataGridView_Master.Rows[dataIndex++].Cells[1].Value.ToString() == "心跳")
                         {
                             gw.heartGuard = 0;
-                            dataGridView_Master.Rows[dataIndex].Cells[0].Value = (object)"从站心跳超时时间(1-65535)ms";
+                            dataGridView_Master.Rows[dataIndex].Cells[0].Value = "从站心跳超时时间(1-65535)ms";
                         }
                         else
                         {
                             gw.heartGuard = 1;
-                            dataGridView_Master.Rows[dataIndex].Cells[0].Value = (object)"从站节点守护超时时间(1-65535)ms";
+                            dataGridView_Master.Rows[dataIndex].Cells[0].Value = "从站节点守护超时时间(1-65535)ms";
                         }
                         gw.slvTimoMs = Convert.ToUInt16(dataGridView_Master.Rows[dataIndex++].Cells[1].Value.ToString());
                         if (dataGridView_Master.Rows[dataIndex++].Cells[1].Value.ToString() == "不使能NMT管理")
@@ -1169,20 +1169,20 @@ namespace IxsaNor
                 mbTcpO += 1;
 
                 dataGridView_SlvMapPn.Rows.Add();
-                dataGridView_SlvMapPn.Rows[pnIndex].Cells[0].Value = (object)"nmt请求序号";
-                dataGridView_SlvMapPn.Rows[pnIndex].Cells[2].Value = (object)(parm.gw.nmtReqOffset+" / 1");
+                dataGridView_SlvMapPn.Rows[pnIndex].Cells[0].Value = "nmt请求序号";
+                dataGridView_SlvMapPn.Rows[pnIndex].Cells[2].Value = parm.gw.nmtReqOffset+" / 1";
                 pnIndex++;
                 dataGridView_SlvMapPn.Rows.Add();
-                dataGridView_SlvMapPn.Rows[pnIndex].Cells[0].Value = (object)"nmt请求从站ID";
-                dataGridView_SlvMapPn.Rows[pnIndex].Cells[2].Value = (object)((parm.gw.nmtReqOffset + 1) + " / 1");
+                dataGridView_SlvMapPn.Rows[pnIndex].Cells[0].Value = "nmt请求从站ID";
+                dataGridView_SlvMapPn.Rows[pnIndex].Cells[2].Value = (parm.gw.nmtReqOffset + 1) + " / 1";
                 pnIndex++;
                 dataGridView_SlvMapPn.Rows.Add();
-                dataGridView_SlvMapPn.Rows[pnIndex].Cells[0].Value = (object)"nmt请求从站状态";
-                dataGridView_SlvMapPn.Rows[pnIndex].Cells[2].Value = (object)((parm.gw.nmtReqOffset + 2) + " / 1");
+                dataGridView_SlvMapPn.Rows[pnIndex].Cells[0].Value = "nmt请求从站状态";
+                dataGridView_SlvMapPn.Rows[pnIndex].Cells[2].Value = (parm.gw.nmtReqOffset + 2) + " / 1";
                 pnIndex++;
                 dataGridView_SlvMapPn.Rows.Add();
-                dataGridView_SlvMapPn.Rows[pnIndex].Cells[0].Value = (object)"nmt响应序号";
-                dataGridView_SlvMapPn.Rows[pnIndex].Cells[1].Value = (object)(parm.gw.nmtResOffset+ " / 1");
+                dataGridView_SlvMapPn.Rows[pnIndex].Cells[0].Value = "nmt响应序号";
+                dataGridView_SlvMapPn.Rows[pnIndex].Cells[1].Value = parm.gw.nmtResOffset+ " / 1";
                 pnIndex++;
             }
             if(parm.gw.emergEn != 0)
@@ -1192,20 +1192,20 @@ namespace IxsaNor
                 parm.gw.emergResOffset = mbTcpI;
                 mbTcpI += 1;
                 dataGridView_SlvMapPn.Rows.Add();
-                dataGridView_SlvMapPn.Rows[pnIndex].Cells[0].Value = (object)"紧急事件请求序号";
-                dataGridView_SlvMapPn.Rows[pnIndex].Cells[1].Value = (object)(parm.gw.emergReqOffset + " / 1");
+                dataGridView_SlvMapPn.Rows[pnIndex].Cells[0].Value = "紧急事件请求序号";
+                dataGridView_SlvMapPn.Rows[pnIndex].Cells[1].Value = parm.gw.emergReqOffset + " / 1";
                 pnIndex++;
                 dataGridView_SlvMapPn.Rows.Add();
-                dataGridView_SlvMapPn.Rows[pnIndex].Cells[0].Value = (object)"紧急事件请求ID";
-                dataGridView_SlvMapPn.Rows[pnIndex].Cells[1].Value = (object)((parm.gw.emergReqOffset + 1) + " / 2");
+                dataGridView_SlvMapPn.Rows[pnIndex].Cells[0].Value = "紧急事件请求ID";
+                dataGridView_SlvMapPn.Rows[pnIndex].Cells[1].Value = (parm.gw.emergReqOffset + 1) + " / 2";
                 pnIndex++;
                 dataGridView_SlvMapPn.Rows.Add();
-                dataGridView_SlvMapPn.Rows[pnIndex].Cells[0].Value = (object)"紧急事件请求内容";
-                dataGridView_SlvMapPn.Rows[pnIndex].Cells[1].Value = (object)((parm.gw.emergReqOffset+3)+" / 8");
+                dataGridView_SlvMapPn.Rows[pnIndex].Cells[0].Value = "紧急事件请求内容";
+                dataGridView_SlvMapPn.Rows[pnIndex].Cells[1].Value = (parm.gw.emergReqOffset+3)+" / 8";
                 pnIndex++;
                 dataGridView_SlvMapPn.Rows.Add();
-                dataGridView_SlvMapPn.Rows[pnIndex].Cells[0].Value = (object)"紧急事件响应序号";
-                dataGridView_SlvMapPn.Rows[pnIndex].Cells[2].Value = (object)(parm.gw.emergResOffset + " / 1");
+                dataGridView_SlvMapPn.Rows[pnIndex].Cells[0].Value = "紧急事件响应序号";
+                dataGridView_SlvMapPn.Rows[pnIndex].Cells[2].Value = parm.gw.emergResOffset + " / 1";
                 pnIndex++;
             }
 
@@ -1218,8 +1218,8 @@ namespace IxsaNor
                 mbTcpO += 1;
 
                 dataGridView_SlvMapPn.Rows.Add();
-                dataGridView_SlvMapPn.Rows[pnIndex].Cells[0].Value = (object)("COE 从站 "+slave.Text+" 状态");
-                dataGridView_SlvMapPn.Rows[pnIndex].Cells[1].Value = (object)(parm.slvList[parm.slvNum].bufOffset + " / 1");
+                dataGridView_SlvMapPn.Rows[pnIndex].Cells[0].Value = "COE 从站 "+slave.Text+" 状态";
+                dataGridView_SlvMapPn.Rows[pnIndex].Cells[1].Value = parm.slvList[parm.slvNum].bufOffset + " / 1";
                 pnIndex++;
                 parm.slvNum++;
             }
@@ -1249,31 +1249,31 @@ namespace IxsaNor
                                 case 8:
                                     mbTcpI += 1;
                                     dataGridView_PdoMapPn.Rows.Add();
-                                    dataGridView_PdoMapPn.Rows[pnIndex].Cells[0].Value = (object)(parm.pdoList[parm.pdoNum].slvId);
-                                    dataGridView_PdoMapPn.Rows[pnIndex].Cells[1].Value = (object)("RPDO");
-                                    dataGridView_PdoMapPn.Rows[pnIndex].Cells[2].Value = (object)(parm.pdoList[parm.pdoNum].cobId.ToString("X3"));
-                                    dataGridView_PdoMapPn.Rows[pnIndex].Cells[3].Value = (object)(parm.pdoList[parm.pdoNum].map[i].ToString("X8"));
-                                    dataGridView_PdoMapPn.Rows[pnIndex].Cells[5].Value = (object)((mbTcpI-1)+" / 1");
+                                    dataGridView_PdoMapPn.Rows[pnIndex].Cells[0].Value = parm.pdoList[parm.pdoNum].slvId;
+                                    dataGridView_PdoMapPn.Rows[pnIndex].Cells[1].Value = "RPDO";
+                                    dataGridView_PdoMapPn.Rows[pnIndex].Cells[2].Value = parm.pdoList[parm.pdoNum].cobId.ToString("X3");
+                                    dataGridView_PdoMapPn.Rows[pnIndex].Cells[3].Value = parm.pdoList[parm.pdoNum].map[i].ToString("X8");
+                                    dataGridView_PdoMapPn.Rows[pnIndex].Cells[5].Value = (mbTcpI-1)+" / 1";
                                     pnIndex++;
                                     break;
                                 case 16:
                                     mbTcpI += 2;
                                     dataGridView_PdoMapPn.Rows.Add();
-                                    dataGridView_PdoMapPn.Rows[pnIndex].Cells[0].Value = (object)(parm.pdoList[parm.pdoNum].slvId);
-                                    dataGridView_PdoMapPn.Rows[pnIndex].Cells[1].Value = (object)("RPDO");
-                                    dataGridView_PdoMapPn.Rows[pnIndex].Cells[2].Value = (object)(parm.pdoList[parm.pdoNum].cobId.ToString("X3"));
-                                    dataGridView_PdoMapPn.Rows[pnIndex].Cells[3].Value = (object)(parm.pdoList[parm.pdoNum].map[i].ToString("X8"));
-                                    dataGridView_PdoMapPn.Rows[pnIndex].Cells[5].Value = (object)((mbTcpI - 2) + " / 2");
+                                    dataGridView_PdoMapPn.Rows[pnIndex].Cells[0].Value = parm.pdoList[parm.pdoNum].slvId;
+                                    dataGridView_PdoMapPn.Rows[pnIndex].Cells[1].Value = "RPDO";
+                                    dataGridView_PdoMapPn.Rows[pnIndex].Cells[2].Value = parm.pdoList[parm.pdoNum].cobId.ToString("X3");
+                                    dataGridView_PdoMapPn.Rows[pnIndex].Cells[3].Value = parm.pdoList[parm.pdoNum].map[i].ToString("X8");
+                                    dataGridView_PdoMapPn.Rows[pnIndex].Cells[5].Value = (mbTcpI - 2) + " / 2";
                                     pnIndex++;
                                     break;
                                 case 32:
                                     mbTcpI += 4;
                                     dataGridView_PdoMapPn.Rows.Add();
-                                    dataGridView_PdoMapPn.Rows[pnIndex].Cells[0].Value = (object)(parm.pdoList[parm.pdoNum].slvId);
-                                    dataGridView_PdoMapPn.Rows[pnIndex].Cells[1].Value = (object)("RPDO");
-                                    dataGridView_PdoMapPn.Rows[pnIndex].Cells[2].Value = (object)(parm.pdoList[parm.pdoNum].cobId.ToString("X3"));
-                                    dataGridView_PdoMapPn.Rows[pnIndex].Cells[3].Value = (object)(parm.pdoList[parm.pdoNum].map[i].ToString("X8"));
-                                    dataGridView_PdoMapPn.Rows[pnIndex].Cells[5].Value = (object)((mbTcpI - 4) + " / 4");
+                                    dataGridView_PdoMapPn.Rows[pnIndex].Cells[0].Value = parm.pdoList[parm.pdoNum].slvId;
+                                    dataGridView_PdoMapPn.Rows[pnIndex].Cells[1].Value = "RPDO";
+                                    dataGridView_PdoMapPn.Rows[pnIndex].Cells[2].Value = parm.pdoList[parm.pdoNum].cobId.ToString("X3");
+                                    dataGridView_PdoMapPn.Rows[pnIndex].Cells[3].Value = parm.pdoList[parm.pdoNum].map[i].ToString("X8");
+                                    dataGridView_PdoMapPn.Rows[pnIndex].Cells[5].Value = (mbTcpI - 4) + " / 4";
                                     pnIndex++;
                                     break;
                                 default:
@@ -1299,31 +1299,31 @@ namespace IxsaNor
                                 case 8:
                                     mbTcpO += 1;
                                     dataGridView_PdoMapPn.Rows.Add();
-                                    dataGridView_PdoMapPn.Rows[pnIndex].Cells[0].Value = (object)(parm.pdoList[parm.pdoNum].slvId);
-                                    dataGridView_PdoMapPn.Rows[pnIndex].Cells[1].Value = (object)("TPDO");
-                                    dataGridView_PdoMapPn.Rows[pnIndex].Cells[2].Value = (object)(parm.pdoList[parm.pdoNum].cobId.ToString("X3"));
-                                    dataGridView_PdoMapPn.Rows[pnIndex].Cells[3].Value = (object)(parm.pdoList[parm.pdoNum].map[i].ToString("X8"));
-                                    dataGridView_PdoMapPn.Rows[pnIndex].Cells[4].Value = (object)((mbTcpO - 1) + " / 1");
+                                    dataGridView_PdoMapPn.Rows[pnIndex].Cells[0].Value = parm.pdoList[parm.pdoNum].slvId;
+                                    dataGridView_PdoMapPn.Rows[pnIndex].Cells[1].Value = "TPDO";
+                                    dataGridView_PdoMapPn.Rows[pnIndex].Cells[2].Value = parm.pdoList[parm.pdoNum].cobId.ToString("X3");
+                                    dataGridView_PdoMapPn.Rows[pnIndex].Cells[3].Value = parm.pdoList[parm.pdoNum].map[i].ToString("X8");
+                                    dataGridView_PdoMapPn.Rows[pnIndex].Cells[4].Value = (mbTcpO - 1) + " / 1";
                                     pnIndex++;
                                     break;
                                 case 16:
                                     mbTcpO += 2;
                                     dataGridView_PdoMapPn.Rows.Add();
-                                    dataGridView_PdoMapPn.Rows[pnIndex].Cells[0].Value = (object)(parm.pdoList[parm.pdoNum].slvId);
-                                    dataGridView_PdoMapPn.Rows[pnIndex].Cells[1].Value = (object)("TPDO");
-                                    dataGridView_PdoMapPn.Rows[pnIndex].Cells[2].Value = (object)(parm.pdoList[parm.pdoNum].cobId.ToString("X3"));
-                                    dataGridView_PdoMapPn.Rows[pnIndex].Cells[3].Value = (object)(parm.pdoList[parm.pdoNum].map[i].ToString("X8"));
-                                    dataGridView_PdoMapPn.Rows[pnIndex].Cells[4].Value = (object)((mbTcpO - 2) + " / 2");
+                                    dataGridView_PdoMapPn.Rows[pnIndex].Cells[0].Value = parm.pdoList[parm.pdoNum].slvId;
+                                    dataGridView_PdoMapPn.Rows[pnIndex].Cells[1].Value = "TPDO";
+                                    dataGridView_PdoMapPn.Rows[pnIndex].Cells[2].Value = parm.pdoList[parm.pdoNum].cobId.ToString("X3");
+                                    dataGridView_PdoMapPn.Rows[pnIndex].Cells[3].Value = parm.pdoList[parm.pdoNum].map[i].ToString("X8");
+                                    dataGridView_PdoMapPn.Rows[pnIndex].Cells[4].Value = (mbTcpO - 2) + " / 2";
                                     pnIndex++;
                                     break;
                                 case 32:
                                     mbTcpO += 4;
                                     dataGridView_PdoMapPn.Rows.Add();
-                                    dataGridView_PdoMapPn.Rows[pnIndex].Cells[0].Value = (object)(parm.pdoList[parm.pdoNum].slvId);
-                                    dataGridView_PdoMapPn.Rows[pnIndex].Cells[1].Value = (object)("TPDO");
-                                    dataGridView_PdoMapPn.Rows[pnIndex].Cells[2].Value = (object)(parm.pdoList[parm.pdoNum].cobId.ToString("X3"));
-                                    dataGridView_PdoMapPn.Rows[pnIndex].Cells[3].Value = (object)(parm.pdoList[parm.pdoNum].map[i].ToString("X8"));
-                                    dataGridView_PdoMapPn.Rows[pnIndex].Cells[4].Value = (object)((mbTcpO - 4) + " / 4");
+                                    dataGridView_PdoMapPn.Rows[pnIndex].Cells[0].Value = parm.pdoList[parm.pdoNum].slvId;
+                                    dataGridView_PdoMapPn.Rows[pnIndex].Cells[1].Value = "TPDO";
+                                    dataGridView_PdoMapPn.Rows[pnIndex].Cells[2].Value = parm.pdoList[parm.pdoNum].cobId.ToString("X3");
+                                    dataGridView_PdoMapPn.Rows[pnIndex].Cells[3].Value = parm.pdoList[parm.pdoNum].map[i].ToString("X8");
+                                    dataGridView_PdoMapPn.Rows[pnIndex].Cells[4].Value = (mbTcpO - 4) + " / 4";
                                     pnIndex++;
                                     break;
                                 default:
@@ -1355,12 +1355,12 @@ namespace IxsaNor
                         mbTcpO += parm.sdoList[parm.sdoNum].byteLen;
 
                         dataGridView_SdoMapPn.Rows.Add();
-                        dataGridView_SdoMapPn.Rows[pnIndex].Cells[0].Value = (object)(parm.sdoList[parm.sdoNum].slvId);
-                        dataGridView_SdoMapPn.Rows[pnIndex].Cells[1].Value = (object)("Upload SDO");
-                        dataGridView_SdoMapPn.Rows[pnIndex].Cells[2].Value = (object)(parm.sdoList[parm.sdoNum].index.ToString("X4"));
-                        dataGridView_SdoMapPn.Rows[pnIndex].Cells[3].Value = (object)(parm.sdoList[parm.sdoNum].subIdx.ToString("X2"));
-                        dataGridView_SdoMapPn.Rows[pnIndex].Cells[4].Value = (object)(parm.sdoList[parm.sdoNum].byteLen);
-                        dataGridView_SdoMapPn.Rows[pnIndex].Cells[5].Value = (object)(parm.sdoList[parm.sdoNum].bufOffset + " / " + parm.sdoList[parm.sdoNum].byteLen);
+                        dataGridView_SdoMapPn.Rows[pnIndex].Cells[0].Value = parm.sdoList[parm.sdoNum].slvId;
+                        dataGridView_SdoMapPn.Rows[pnIndex].Cells[1].Value = "Upload SDO";
+                        dataGridView_SdoMapPn.Rows[pnIndex].Cells[2].Value = parm.sdoList[parm.sdoNum].index.ToString("X4");
+                        dataGridView_SdoMapPn.Rows[pnIndex].Cells[3].Value = parm.sdoList[parm.sdoNum].subIdx.ToString("X2");
+                        dataGridView_SdoMapPn.Rows[pnIndex].Cells[4].Value = parm.sdoList[parm.sdoNum].byteLen;
+                        dataGridView_SdoMapPn.Rows[pnIndex].Cells[5].Value = parm.sdoList[parm.sdoNum].bufOffset + " / " + parm.sdoList[parm.sdoNum].byteLen;
                         pnIndex++;
 
                         parm.sdoNum++;
@@ -1376,12 +1376,12 @@ namespace IxsaNor
                         mbTcpI += parm.sdoList[parm.sdoNum].byteLen;
 
                         dataGridView_SdoMapPn.Rows.Add();
-                        dataGridView_SdoMapPn.Rows[pnIndex].Cells[0].Value = (object)(parm.sdoList[parm.sdoNum].slvId);
-                        dataGridView_SdoMapPn.Rows[pnIndex].Cells[1].Value = (object)("Download SDO");
-                        dataGridView_SdoMapPn.Rows[pnIndex].Cells[2].Value = (object)(parm.sdoList[parm.sdoNum].index.ToString("X4"));
-                        dataGridView_SdoMapPn.Rows[pnIndex].Cells[3].Value = (object)(parm.sdoList[parm.sdoNum].subIdx.ToString("X2"));
-                        dataGridView_SdoMapPn.Rows[pnIndex].Cells[4].Value = (object)(parm.sdoList[parm.sdoNum].byteLen);
-                        dataGridView_SdoMapPn.Rows[pnIndex].Cells[6].Value = (object)((parm.sdoList[parm.sdoNum].bufOffset) + " / " + parm.sdoList[parm.sdoNum].byteLen);
+                        dataGridView_SdoMapPn.Rows[pnIndex].Cells[0].Value = parm.sdoList[parm.sdoNum].slvId;
+                        dataGridView_SdoMapPn.Rows[pnIndex].Cells[1].Value = "Download SDO";
+                        dataGridView_SdoMapPn.Rows[pnIndex].Cells[2].Value = parm.sdoList[parm.sdoNum].index.ToString("X4");
+                        dataGridView_SdoMapPn.Rows[pnIndex].Cells[3].Value = parm.sdoList[parm.sdoNum].subIdx.ToString("X2");
+                        dataGridView_SdoMapPn.Rows[pnIndex].Cells[4].Value = parm.sdoList[parm.sdoNum].byteLen;
+                        dataGridView_SdoMapPn.Rows[pnIndex].Cells[6].Value = (parm.sdoList[parm.sdoNum].bufOffset) + " / " + parm.sdoList[parm.sdoNum].byteLen;
                         pnIndex++;
 
                         parm.sdoNum++;
