@@ -183,7 +183,7 @@ namespace IxsaNor
                 MessageBox.Show("未知寄存器地址");
                 return;
             }
-            #region 添加tckkjg
+            #region 添加TCP头
             if (connectType == 1)// TCP
             {
                 sendBuffer[loopCount++] = Convert.ToByte((tcpflag >> 8));
