@@ -238,6 +238,7 @@ namespace IxsaNor.Tests
         [InlineData("Chan2LPort", "5004", "四个本地端口号不能相同！", "5002")]
         [InlineData("Chan3LPort", "5001", "四个本地端口号不能相同！", "5003")]
         [InlineData("Chan4LPort", "6000", null, "6000")]
+        [InlineData("Chan2LPort", "", null, "5002")]
         public void LeavingALocalPortChecksIt(string box, string port, string message, string kept)
         {
             Ui.WithForm(() => new CANET_410(), form =>
