@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
@@ -234,6 +235,7 @@ namespace IxsaNor
             using (MemoryStream ms = new MemoryStream())
             {
                 BinaryFormatter formatter = new BinaryFormatter();
+                formatter.Binder = new LocalTypeBinder();
                 ms.Write(arrBytes, 0, arrBytes.Length);
                 ms.Seek(0, SeekOrigin.Begin);
                 Object obj = formatter.Deserialize(ms);
@@ -248,10 +250,31 @@ namespace IxsaNor
             using (MemoryStream ms = new MemoryStream())
             {
                 BinaryFormatter formatter = new BinaryFormatter();
+                formatter.Binder = new LocalTypeBinder();
                 ms.Write(bytes, offset, len);
                 ms.Seek(0, SeekOrigin.Begin);
                 Object obj = formatter.Deserialize(ms);
                 return obj;
+            }
+        }
+        //反序列化只接受本程序的类型，以及其中的基本类型、数组和List
+        private class LocalTypeBinder : SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = Type.GetType(typeName + ", " + assemblyName);
+                if (type == null || !IsLocalType(type))
+                    throw new SerializationException("不支持的类型: " + typeName);
+                return type;
+            }
+
+            private static bool IsLocalType(Type type)
+            {
+                if (type.IsArray)
+                    return IsLocalType(type.GetElementType());
+                if (type.IsGenericType)
+                    return type.GetGenericTypeDefinition() == typeof(List<>) && Array.TrueForAll(type.GetGenericArguments(), IsLocalType);
+                return type.IsPrimitive || type == typeof(string) || type.Assembly == typeof(MyTool).Assembly;
             }
         }
         //深拷贝
